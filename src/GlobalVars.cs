@@ -1,5 +1,4 @@
 using FM_Score;
-using SharpDX.XAudio2;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,8 +24,8 @@ namespace Real_Ear_Training_PC
 {
 	public static class GlobalVars
 	{
-		private static string ApiUrl = "https://api.eartrainer.example/";
-		private static string SiteUrl = "https://eartrainer.example/resources/";
+		private static string ApiUrl = Environment.GetEnvironmentVariable("EARTRAINER_API_URL") ?? "https://api.eartrainer.example/";
+		private static string SiteUrl = Environment.GetEnvironmentVariable("EARTRAINER_SITE_URL") ?? "https://eartrainer.example/resources/";
 
 		//VARIABLES
 		public static Font font;

@@ -8,7 +8,7 @@ namespace Real_Ear_Training_PC
     {
         public static void Track(string page)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://www.google-analytics.com/collect");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Environment.GetEnvironmentVariable("EARTRAINER_ANALYTICS_URL") ?? "https://www.google-analytics.com/collect");
             request.Method = "POST";
 
             // The device ID only has spaces escaped; other characters in it and in the page path
