@@ -93,8 +93,10 @@ namespace Real_Ear_Training_PC
 
             // Font sizes scale against a 980-pixel reference height; at 1015 the normal font is
             // about 15.5 and the big one about 31.1.
-            GlobalVars.font = new System.Drawing.Font(GlobalVars.RalewayFnt.Families[0], 15 * (height / 980.0f));
-            GlobalVars.font_big = new System.Drawing.Font(GlobalVars.RalewayFnt.Families[0], 30 * (height / 980.0f));
+            // The family is taken by name: Mono's libgdiplus cannot measure a font of a
+            // PrivateFontCollection, so there Raleway comes from the fonts installed for the user.
+            GlobalVars.font = new System.Drawing.Font(GlobalVars.RalewayFnt.Families[0].Name, 15 * (height / 980.0f));
+            GlobalVars.font_big = new System.Drawing.Font(GlobalVars.RalewayFnt.Families[0].Name, 30 * (height / 980.0f));
         }
 
         public static float Scale()

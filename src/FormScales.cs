@@ -31,8 +31,7 @@ namespace Real_Ear_Training_PC
 
         public FormScales()
         {
-            // The returned task is discarded so construction does not wait for tracking.
-            _ = GoogleAnalyticsApi.Track("Scales");
+            GoogleAnalyticsApi.Track("Scales");
             InitializeComponent();
             Class_Theme.ApplyFormSettings(this);
             Class_Theme.ApplyGridSettings(tableLayoutPanel1);

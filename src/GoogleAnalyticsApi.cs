@@ -25,6 +25,7 @@ namespace Real_Ear_Training_PC
             {
                 // Any failure of the request is swallowed, so tracking never reaches the caller.
                 var response = (HttpWebResponse)request.GetResponse();
+                response.Close();
             }
             catch (Exception)
             {

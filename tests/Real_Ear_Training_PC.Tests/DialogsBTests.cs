@@ -1,0 +1,166 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Real_Ear_Training_PC.Tests
+{
+    /// <summary>
+    /// The scales, language, theme, notation and report dialogs, never shown: a click is raised
+    /// through the button's OnClick, which runs the handler the designer wired to it. Each test
+    /// puts back the global state it changes.
+    /// </summary>
+    public class DialogsBTests
+    {
+
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(Form form, string button)
+        {
+            object b = Field<Button>(form, button);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void LanguageSwitchesTheTranslationsAndTheDialogsOwnTexts()
+        {
+            try
+            {
+                GlobalVars.SetLanguage("EN");
+                using (var dialog = new DialogLanguage())
+                {
+                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
+                    Click(dialog, "Button2");
+                    Assert.Equal(1, GlobalVars.LANGUAGE);
+                    Assert.Equal("Închide", GlobalVars.getTranslatedText("close_text"));
+                    Assert.Equal("Închide", Field<Cmp_FM_RoundedButton>(dialog, "CloseButton").Text);
+                    Click(dialog, "Button3");
+                    Assert.Equal(2, GlobalVars.LANGUAGE);
+                    Assert.Equal("Schließen", GlobalVars.getTranslatedText("close_text"));
+                    Assert.Equal("Deutsch", Field<CMP_FM_RoundedCheckButton>(dialog, "Button3").Text);
+                    Assert.Equal((false, false, true), (Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked, Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked, Field<CMP_FM_RoundedCheckButton>(dialog, "Button3").Checked));
+                }
+            }
+            finally
+            {
+                GlobalVars.SetLanguage("EN");
+            }
+        }
+
+        [Fact]
+        public void ThemeSwitchesBetweenDarkAndLight()
+        {
+            try
+            {
+                GlobalVars.setTheme(0);
+                using (var dialog = new DialogTheme())
+                {
+                    Click(dialog, "Button2");
+                    Assert.Equal(1, GlobalVars.THEME);
+                    Assert.Equal(Color.FromArgb(255, 255, 255).ToArgb(), Class_Theme.theme.DialogBackgroundColor.ToArgb());
+                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                    Click(dialog, "Button1");
+                    Assert.Equal(0, GlobalVars.THEME);
+                    Assert.Equal(Color.FromArgb(50, 50, 50).ToArgb(), Class_Theme.theme.DialogBackgroundColor.ToArgb());
+                    Assert.False(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                }
+            }
+            finally
+            {
+                GlobalVars.setTheme(0);
+            }
+        }
+
+        [Fact]
+        public void NotationChangesTheKeyNamesAndCallsBack()
+        {
+            bool octave = GlobalVars.KEY_NOTATION_USE_OCTAVE;
+            int calls = 0;
+            try
+            {
+                GlobalVars.SetLanguage("EN");
+                GlobalVars.KEY_NOTATION_USE1 = 0;
+                using (var dialog = new DialogNotation(delegate { calls++; }))
+                {
+                    Assert.Equal("B", GlobalVars.GetKeyName("SI"));
+                    Click(dialog, "Button4");
+                    Assert.Equal((3, "H", 1), (GlobalVars.KEY_NOTATION_USE1, GlobalVars.GetKeyName("SI"), calls));
+                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button4").Checked);
+                    Click(dialog, "Button3");
+                    Assert.Equal((2, "Si", 2), (GlobalVars.KEY_NOTATION_USE1, GlobalVars.GetKeyName("SI"), calls));
+                    Assert.EndsWith("(La4)", Field<CMP_FM_RoundedCheckButton>(dialog, "OctaveButton").Text);
+                    Click(dialog, "OctaveButton");
+                    Assert.Equal((!octave, 3), (GlobalVars.KEY_NOTATION_USE_OCTAVE, calls));
+                    Assert.Equal(!octave, Field<CMP_FM_RoundedCheckButton>(dialog, "OctaveButton").Checked);
+                }
+            }
+            finally
+            {
+                GlobalVars.KEY_NOTATION_USE1 = 0;
+                GlobalVars.KEY_NOTATION_USE_OCTAVE = octave;
+                GlobalVars.SaveVariables();
+            }
+        }
+
+        [Fact]
+        public void ScalesTogglesTheFlagsOfTheSelectedFamilyAndSavesThem()
+        {
+            int type = Class_Scales.MODES_TYPE;
+            bool dorian = Class_Scales.MODED_Dorian;
+            bool harmonicMinor = Class_Scales.MODES_m_Harmonic;
+            bool lidian = Class_Scales.MODES_Lidian;
+            int calls = 0;
+            try
+            {
+                Class_Scales.MODES_TYPE = 1;
+                using (var dialog = new DialogScales(delegate { calls++; }))
+                {
+                    Click(dialog, "Button2");
+                    Class_Scales.load();
+                    Assert.Equal((!dorian, 1), (Class_Scales.MODED_Dorian, calls));
+                    Assert.Equal(!dorian, Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                }
+                Class_Scales.MODES_TYPE = 0;
+                using (var dialog = new DialogScales(null))
+                {
+                    Click(dialog, "Button4");
+                    Class_Scales.load();
+                    Assert.Equal((!harmonicMinor, lidian, !dorian), (Class_Scales.MODES_m_Harmonic, Class_Scales.MODES_Lidian, Class_Scales.MODED_Dorian));
+                    Assert.Equal(!harmonicMinor, Field<CMP_FM_RoundedCheckButton>(dialog, "Button4").Checked);
+                }
+                // Pentatonic has no flags: the dialog holds only the note and Close.
+                Class_Scales.MODES_TYPE = 2;
+                using (var dialog = new DialogScales(null))
+                {
+                    Assert.Equal(GlobalVars.getTranslatedText("modes_pentatonic_all"), Field<Cmp_FM_Label>(dialog, "label1").Text);
+                }
+            }
+            finally
+            {
+                Class_Scales.MODES_TYPE = type;
+                Class_Scales.MODED_Dorian = dorian;
+                Class_Scales.MODES_m_Harmonic = harmonicMinor;
+                Class_Scales.save();
+                Class_Scales.load();
+            }
+        }
+
+        [Fact]
+        public void ReportSendsTheComplaintWithQuestionAndType()
+        {
+            using (var dialog = new DialogReport(4242, 3))
+            {
+                Field<TextBox>(dialog, "ReportText").Text = "Wrong answer, dialog B!";
+                Click(dialog, "SendButton");
+            }
+            string log = Backend.WaitForLog("\"complaint\":\"WronganswerdialogB\"");
+            string line = log.Split('\n').First(l => l.Contains("WronganswerdialogB"));
+            Assert.StartsWith("complaint ", line.Substring(line.IndexOf("complaint ")));
+            Assert.Contains("\"qno\":\"4242\"", line);
+            Assert.Contains("\"type\":\"3\"", line);
+        }
+    }
+}
