@@ -13,6 +13,11 @@ namespace Real_Ear_Training_PC
 
         public bool AlignCenter { get; set; }
 
+        protected override ContentAlignment TextPlace
+        {
+            get { return AlignCenter ? ContentAlignment.MiddleCenter : TextAlign; }
+        }
+
         public bool Checked
         {
             get { return isChecked; }

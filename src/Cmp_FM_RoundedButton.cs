@@ -12,6 +12,14 @@ namespace Real_Ear_Training_PC
             Invalidate();
         }
 
+        /// <summary>
+        /// Where the text is drawn; the check button centres it when AlignCenter.
+        /// </summary>
+        protected virtual ContentAlignment TextPlace
+        {
+            get { return TextAlign; }
+        }
+
         private static TextFormatFlags Flags(ContentAlignment align)
         {
             TextFormatFlags flags = TextFormatFlags.WordBreak;
@@ -44,7 +52,7 @@ namespace Real_Ear_Training_PC
                 }
                 g.DrawImage(Image, x, y, Image.Width, Image.Height);
             }
-            TextRenderer.DrawText(g, Text, Font, text, ForeColor, Flags(TextAlign));
+            TextRenderer.DrawText(g, Text, Font, text, ForeColor, Flags(TextPlace));
             if (FlatAppearance.BorderSize > 0)
             {
                 using (Pen border = new Pen(FlatAppearance.BorderColor.IsEmpty ? ForeColor : FlatAppearance.BorderColor, FlatAppearance.BorderSize))

@@ -42,7 +42,10 @@ namespace Real_Ear_Training_PC
             TitleLabel.TextAlign = ContentAlignment.MiddleCenter;
             TitleLabel.Text = title;
             HelpText.Text = WebUtility.HtmlDecode(Regex.Replace(help.Replace("</p>", "\r\n\r\n"), "<[^>]*>", "")).Trim();
+            HelpText.Font = GlobalVars.font;
             CloseButton.Text = GlobalVars.getTranslatedText("close_text");
+            // Focus on Close rather than on the text, which would otherwise open all selected.
+            ActiveControl = CloseButton;
         }
     }
 }

@@ -157,8 +157,10 @@ namespace Real_Ear_Training_PC {
             message += GlobalVars.getTranslatedText("test_question_count") + ": " + currentQ.ToString() + "\r\n";
             message += GlobalVars.getTranslatedText("test_question_count_correct") + ": " + correctAnswers.ToString() + "\r\n";
             // EnableButtons(false) hides Score at the end of a test, and that would hide label1
-            // with it. Moving label1 into the outer grid keeps the summary visible.
+            // with it. Moving label1 into the outer grid keeps the summary visible; Mono's grid keeps
+            // a cell for a hidden control, so the score, no longer used, leaves the grid.
             Score.Controls.Remove(label1);
+            tableLayoutPanel1.Controls.Remove(Score);
             tableLayoutPanel1.Controls.Add(label1, 0, 2);
             label1.Visible = true;
             label1.Text = message;

@@ -244,8 +244,10 @@ namespace Real_Ear_Training_PC
             text += GlobalVars.getTranslatedText("test_question_count_correct") + ": " + correctAnswers.ToString() + "\r\n";
 
             // The summary label moves into row 2 of tableLayoutPanel1, the row the score occupies.
-            // DisableButtons has already hidden the score.
+            // DisableButtons has already hidden the score; Mono's grid keeps a cell for a hidden
+            // control, so the score, no longer used, leaves the grid.
             Score.Controls.Remove(label1);
+            tableLayoutPanel1.Controls.Remove(Score);
             tableLayoutPanel1.Controls.Add(label1, 0, 2);
             label1.Visible = true;
             label1.Text = text;
@@ -675,7 +677,9 @@ namespace Real_Ear_Training_PC
 
         private void ReportButton_Click(object sender, EventArgs e)
         {
-            if (currentQ == -1) return;
+            // After the end of a test no scale is on screen, and currentQ may be a count, not an
+            // index.
+            if (currentQ == -1 || reachedTheEnd) return;
             GlobalVars.OverlayOn(Report);
         }
     }

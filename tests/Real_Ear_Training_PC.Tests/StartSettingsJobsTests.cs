@@ -1,0 +1,591 @@
+using System.Diagnostics;
+using System.Net;
+using System.Reflection;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Real_Ear_Training_PC.Properties;
+using Xunit;
+
+namespace Real_Ear_Training_PC.Tests
+{
+    /// <summary>
+    /// Drives the screens as a person would: a click is raised through the button's OnClick, and
+    /// a modal dialog is answered from a timer that runs inside the dialog's own message loop.
+    /// </summary>
+    internal static class StartSettingsJobsUi
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        public static void Click(object form, string button)
+        {
+            typeof(Control).GetMethod("OnClick", Any).Invoke(Field<Control>(form, button), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the message loop until done() holds or the time is up.
+        /// </summary>
+        public static bool Pump(Func<bool> done, int ms = 10000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return done();
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        }
+
+        /// <summary>
+        /// A screen that hands over to another one sets SwitchForm before closing; set here too,
+        /// so that disposing the screen opens no menu and does not end the application.
+        /// </summary>
+        public static void Dispose(Form form)
+        {
+            if (form == null || form.IsDisposed)
+                return;
+            form.GetType().GetField("SwitchForm", Any).SetValue(form, true);
+            form.Dispose();
+        }
+
+        /// <summary>
+        /// Captures standard output, where the toasts and the score player write.
+        /// </summary>
+        public static string Output(Action run, Func<string, bool> done)
+        {
+            TextWriter before = Console.Out;
+            StringWriter text = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(text));
+            try
+            {
+                run();
+                Pump(() => done(text.ToString()));
+                return text.ToString();
+            }
+            finally
+            {
+                Console.SetOut(before);
+            }
+        }
+
+        /// <summary>
+        /// Puts the language back as it was: -1000 (none chosen) leaves English in use.
+        /// </summary>
+        public static void RestoreLanguage(int language)
+        {
+            GlobalVars.SetLanguage(new[] { "EN", "RO", "DE" }[Math.Max(language, 0)]);
+            GlobalVars.LANGUAGE = language;
+            GlobalVars.SaveVariables();
+        }
+
+        /// <summary>
+        /// DownloadResources signals downloadingResources_theory once per run, as at the start,
+        /// so a fresh countdown is put in place before it runs again.
+        /// </summary>
+        public static void DownloadResources()
+        {
+            GlobalVars.downloadingResources_theory.Wait(10000);
+            GlobalVars.downloadingResources_theory = new CountdownEvent(1);
+            typeof(GlobalVars).GetMethod("DownloadResources", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+        }
+    }
+
+    /// <summary>
+    /// Answers the next dialog of type T that opens, once. An answer that fails closes the
+    /// dialog, so the test goes on, and the failure is raised at Dispose.
+    /// </summary>
+    internal sealed class StartSettingsJobsAnswer<T> : IDisposable where T : Form
+    {
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        private Exception error;
+        public int Count;
+
+        public StartSettingsJobsAnswer(Action<T> answer)
+        {
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = StartSettingsJobsUi.Open<T>();
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                Count++;
+                try
+                {
+                    answer(dialog);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+            if (error != null)
+                throw new InvalidOperationException("answering " + typeof(T).Name + " failed", error);
+        }
+    }
+
+    /// <summary>
+    /// The program's next start: GlobalVars' static constructor (settings, jingle, questions,
+    /// resource update) run afresh in a new application domain of this process, which reads the
+    /// same settings file and AppData folder.
+    /// </summary>
+    internal static class StartSettingsJobsNextStart
+    {
+        public static Dictionary<string, string> Run()
+        {
+            AppDomainSetup setup = new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile,
+            };
+            // Mono names the user settings' folder after the domain's name, as the program's
+            // own after its exe.
+            AppDomain domain = AppDomain.CreateDomain(AppDomain.CurrentDomain.FriendlyName, AppDomain.CurrentDomain.Evidence, setup);
+            try
+            {
+                domain.DoCallBack(Start);
+                return (Dictionary<string, string>)domain.GetData("result");
+            }
+            finally
+            {
+                try
+                {
+                    AppDomain.Unload(domain);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+        private static void Start()
+        {
+            StringWriter output = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(output));
+            Dictionary<string, string> result = new Dictionary<string, string>();
+            result["LANGUAGE"] = GlobalVars.LANGUAGE.ToString();
+            result["THEME"] = GlobalVars.THEME.ToString();
+            result["JINGLE_ENABLED"] = GlobalVars.JINGLE_ENABLED.ToString();
+            result["RESOURCE_VERSION_keySignatures"] = GlobalVars.RESOURCE_VERSION_keySignatures;
+            result["keySignatures"] = string.Join("|", Class_KeySignatures.Questions.Select(q => q.answerText));
+            GlobalVars.downloadingResources_theory.Wait(10000);
+            // The jingle starts on its own thread.
+            for (int i = 0; i < 20 && !output.ToString().Contains("FM_ScorePlayer: play"); i++)
+                Thread.Sleep(100);
+            result["output"] = output.ToString();
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
+    }
+
+    /// <summary>
+    /// Job 1: the first start asks for the language between the splash screen and the main menu;
+    /// later starts go straight to the menu with what was chosen.
+    /// </summary>
+    public class StartSettingsJobsStartTests
+    {
+        [Fact]
+        public void FirstStartAsksForTheLanguageThenOpensTheMenuInIt()
+        {
+            int language = GlobalVars.LANGUAGE;
+            FormDefaultMenu menu = null;
+            try
+            {
+                GlobalVars.SetLanguage("EN");
+                GlobalVars.LANGUAGE = -1000;
+                using (var answer = new StartSettingsJobsAnswer<DialogLanguage>(dialog =>
+                {
+                    Assert.False(StartSettingsJobsUi.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
+                    StartSettingsJobsUi.Click(dialog, "Button2");
+                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                }))
+                {
+                    FormSplash splash = new FormSplash();
+                    splash.Show();
+                    Assert.True(StartSettingsJobsUi.Pump(() => StartSettingsJobsUi.Open<FormDefaultMenu>() != null));
+                    menu = StartSettingsJobsUi.Open<FormDefaultMenu>();
+                    Assert.Equal(1, answer.Count);
+                    Assert.True(splash.IsDisposed);
+                }
+                Assert.Equal(1, GlobalVars.LANGUAGE);
+                Assert.Equal(1, Settings.Default.LANGUAGE);
+                Assert.Equal("Despre", StartSettingsJobsUi.Field<Button>(menu, "AboutButton").Text);
+                Assert.Equal("Setări", StartSettingsJobsUi.Field<Button>(menu, "SettingsButton").Text);
+            }
+            finally
+            {
+                StartSettingsJobsUi.Dispose(menu);
+                StartSettingsJobsUi.RestoreLanguage(language);
+            }
+        }
+
+        [Fact]
+        public void ALaterStartShowsTheSplashForASecondThenTheMenuWithoutAsking()
+        {
+            int language = GlobalVars.LANGUAGE;
+            FormDefaultMenu menu = null;
+            try
+            {
+                GlobalVars.SetLanguage("DE");
+                using (var answer = new StartSettingsJobsAnswer<DialogLanguage>(dialog => dialog.Close()))
+                {
+                    FormSplash splash = new FormSplash();
+                    Stopwatch shown = Stopwatch.StartNew();
+                    splash.Show();
+                    Assert.True(StartSettingsJobsUi.Pump(() => StartSettingsJobsUi.Open<FormDefaultMenu>() != null));
+                    Assert.InRange(shown.ElapsedMilliseconds, 900, 5000);
+                    menu = StartSettingsJobsUi.Open<FormDefaultMenu>();
+                    Assert.True(splash.IsDisposed);
+                    Assert.Equal(0, answer.Count);
+                }
+                Assert.Equal("Über", StartSettingsJobsUi.Field<Button>(menu, "AboutButton").Text);
+            }
+            finally
+            {
+                StartSettingsJobsUi.Dispose(menu);
+                StartSettingsJobsUi.RestoreLanguage(language);
+            }
+        }
+
+        [Fact]
+        public void TheNextStartKeepsTheLanguageThemeAndJingleChosenAndPlaysTheJingleOnlyWhenOn()
+        {
+            int language = GlobalVars.LANGUAGE;
+            int theme = GlobalVars.THEME;
+            bool jingle = GlobalVars.JINGLE_ENABLED;
+            try
+            {
+                GlobalVars.SetLanguage("RO");
+                GlobalVars.setTheme(1);
+                GlobalVars.JINGLE_ENABLED = false;
+                GlobalVars.SaveVariables();
+                Dictionary<string, string> next = StartSettingsJobsNextStart.Run();
+                Assert.Equal(("1", "1", "False"), (next["LANGUAGE"], next["THEME"], next["JINGLE_ENABLED"]));
+                Assert.DoesNotContain("FM_ScorePlayer: play", next["output"]);
+
+                GlobalVars.SetLanguage("DE");
+                GlobalVars.setTheme(0);
+                GlobalVars.JINGLE_ENABLED = true;
+                GlobalVars.SaveVariables();
+                next = StartSettingsJobsNextStart.Run();
+                Assert.Equal(("2", "0", "True"), (next["LANGUAGE"], next["THEME"], next["JINGLE_ENABLED"]));
+                Assert.Contains("FM_ScorePlayer: play", next["output"]);
+            }
+            finally
+            {
+                GlobalVars.JINGLE_ENABLED = jingle;
+                GlobalVars.setTheme(theme);
+                StartSettingsJobsUi.RestoreLanguage(language);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Job 2: About and each menu's Help show the server's help for that section in the chosen
+    /// language, stored in the database by the start's help update.
+    /// </summary>
+    public class StartSettingsJobsHelpTests
+    {
+        private static readonly (Func<Form> open, string button, string section)[] Screens =
+        {
+            (() => new FormDefaultMenu(), "AboutButton", "about-pc"),
+            (() => new FormNotesMenu(), "HelpButton", "notes"),
+            (() => new FormKeySignaturesMenu(), "HelpButton", "keysignature"),
+            (() => new FormIntervalsMenu(), "HelpButton", "intervals"),
+            (() => new FormChordsMenu(), "HelpButton", "chords"),
+            (() => new FormScalesMenu(), "HelpButton", "scales"),
+        };
+
+        private static JsonArray ServerHelp()
+        {
+            return JsonNode.Parse(File.ReadAllText(Path.Combine(Backend.DataDir, "help.json")))["help"].AsArray();
+        }
+
+        private static JsonNode ServerHelp(string section, int language)
+        {
+            return ServerHelp().Single(h => h["section"].ToString() == section && (int)h["language"] == language);
+        }
+
+        /// <summary>
+        /// The start asks for the settings, and on a newer help version for the help text, each
+        /// on a thread of its own: the help reaches the database a moment after the start.
+        /// </summary>
+        private static void WaitForTheStartsHelp()
+        {
+            Assert.True(StartSettingsJobsUi.Pump(() => GlobalVars.sql.getHelpTitle("about-pc", 0) != ""));
+        }
+
+        /// <summary>
+        /// The help dialog opened by a click on the screen's button, as (title, text).
+        /// </summary>
+        private static (string title, string text) HelpOf(Form screen, string button)
+        {
+            (string, string) shown = (null, null);
+            screen.Show();
+            try
+            {
+                using (var answer = new StartSettingsJobsAnswer<DialogAbout>(dialog =>
+                {
+                    shown = (dialog.TitleLabel.Text, dialog.HelpText.Text);
+                    dialog.Close();
+                }))
+                {
+                    StartSettingsJobsUi.Click(screen, button);
+                    Assert.Equal(1, answer.Count);
+                }
+            }
+            finally
+            {
+                StartSettingsJobsUi.Dispose(screen);
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void AboutAndEachMenusHelpShowTheServersTextInTheChosenLanguage()
+        {
+            int language = GlobalVars.LANGUAGE;
+            WaitForTheStartsHelp();
+            try
+            {
+                for (int chosen = 0; chosen < 3; chosen++)
+                {
+                    GlobalVars.SetLanguage(new[] { "EN", "RO", "DE" }[chosen]);
+                    foreach (var screen in Screens)
+                    {
+                        (string title, string text) = HelpOf(screen.open(), screen.button);
+                        JsonNode expected = ServerHelp(screen.section, chosen);
+                        Assert.Equal(expected["title"].ToString(), title);
+                        // The dialog shows the HTML as plain text, a paragraph at a time.
+                        string firstParagraph = WebUtility.HtmlDecode(Regex.Replace(Regex.Match(expected["html"].ToString(), "<p>(.*?)</p>").Groups[1].Value, "<[^>]*>", ""));
+                        Assert.NotEmpty(firstParagraph);
+                        Assert.StartsWith(firstParagraph, text);
+                        Assert.DoesNotContain("<", text);
+                    }
+                }
+            }
+            finally
+            {
+                StartSettingsJobsUi.RestoreLanguage(language);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Job 3: the settings screen. The three buttons that open web pages are not pressed: Mono
+    /// cannot hand an address to the system.
+    /// </summary>
+    public class StartSettingsJobsSettingsTests
+    {
+        private static string T(string key)
+        {
+            return GlobalVars.getTranslatedText(key);
+        }
+
+        [Fact]
+        public void LanguageThemeNotationAndJingleAreChosenShownAndSaved()
+        {
+            int language = GlobalVars.LANGUAGE;
+            int theme = GlobalVars.THEME;
+            int notation = GlobalVars.KEY_NOTATION_USE1;
+            bool jingle = GlobalVars.JINGLE_ENABLED;
+            FormSettings settings = null;
+            FormDefaultMenu menu = null;
+            try
+            {
+                GlobalVars.SetLanguage("EN");
+                GlobalVars.setTheme(0);
+                settings = new FormSettings();
+                settings.Show();
+                Button LanguageButton = StartSettingsJobsUi.Field<Button>(settings, "LanguageButton");
+                Button ThemeButton = StartSettingsJobsUi.Field<Button>(settings, "ThemeButton");
+                CMP_FM_RoundedCheckButton JingleButton = StartSettingsJobsUi.Field<CMP_FM_RoundedCheckButton>(settings, "JingleButton");
+                Assert.Equal("Language: English", LanguageButton.Text);
+                Assert.Equal("Theme: Dark", ThemeButton.Text);
+                Assert.Equal(GlobalVars.JINGLE_ENABLED, JingleButton.Checked);
+
+                // Each choice opens its dialog over the dark overlay; the screen follows it.
+                using (var answer = new StartSettingsJobsAnswer<DialogLanguage>(dialog =>
+                {
+                    StartSettingsJobsUi.Click(dialog, "Button3");
+                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                }))
+                {
+                    StartSettingsJobsUi.Click(settings, "LanguageButton");
+                    Assert.True(StartSettingsJobsUi.Pump(() => LanguageButton.Text == "Sprache: Deutsch"));
+                    Assert.Equal(1, answer.Count);
+                }
+                Assert.Equal((2, 2), (GlobalVars.LANGUAGE, Settings.Default.LANGUAGE));
+                Assert.Equal("Einstellungen", StartSettingsJobsUi.Field<Label>(settings, "TitleLabel").Text);
+
+                using (var answer = new StartSettingsJobsAnswer<DialogTheme>(dialog =>
+                {
+                    StartSettingsJobsUi.Click(dialog, "Button2");
+                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                }))
+                {
+                    StartSettingsJobsUi.Click(settings, "ThemeButton");
+                    Assert.True(StartSettingsJobsUi.Pump(() => ThemeButton.Text == "Design: Hell"));
+                }
+                Assert.Equal((1, 1), (GlobalVars.THEME, Settings.Default.THEME));
+                Assert.Equal(Class_Theme.theme.FormBackgroundColor.ToArgb(), settings.BackColor.ToArgb());
+
+                using (var answer = new StartSettingsJobsAnswer<DialogNotation>(dialog =>
+                {
+                    StartSettingsJobsUi.Click(dialog, "Button3");
+                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                }))
+                {
+                    StartSettingsJobsUi.Click(settings, "NotationButton");
+                    Assert.True(StartSettingsJobsUi.Pump(() => answer.Count == 1 && StartSettingsJobsUi.Open<DialogNotation>() == null));
+                }
+                Assert.Equal((2, 2), (GlobalVars.KEY_NOTATION_USE1, Settings.Default.KEY_NOTATION_USE1));
+                Assert.Equal("Si", GlobalVars.GetKeyName("SI"));
+
+                bool before = GlobalVars.JINGLE_ENABLED;
+                StartSettingsJobsUi.Click(settings, "JingleButton");
+                Assert.Equal((!before, !before, !before), (GlobalVars.JINGLE_ENABLED, Settings.Default.JINGLE_ENABLED, JingleButton.Checked));
+                StartSettingsJobsUi.Click(settings, "JingleButton");
+                Assert.Equal((before, before), (GlobalVars.JINGLE_ENABLED, Settings.Default.JINGLE_ENABLED));
+
+                // Close goes back to the main menu.
+                StartSettingsJobsUi.Click(settings, "CloseButton");
+                Assert.True(settings.IsDisposed);
+                menu = StartSettingsJobsUi.Open<FormDefaultMenu>();
+                Assert.NotNull(menu);
+            }
+            finally
+            {
+                StartSettingsJobsUi.Dispose(settings);
+                StartSettingsJobsUi.Dispose(menu);
+                GlobalVars.KEY_NOTATION_USE1 = notation;
+                GlobalVars.JINGLE_ENABLED = jingle;
+                GlobalVars.setTheme(theme);
+                StartSettingsJobsUi.RestoreLanguage(language);
+            }
+        }
+
+        [Fact]
+        public void AMessageGoesToTheServerAsQuestionZeroOfTypeMinusOne()
+        {
+            FormSettings settings = new FormSettings();
+            settings.Show();
+            try
+            {
+                string output = StartSettingsJobsUi.Output(() =>
+                {
+                    using (var answer = new StartSettingsJobsAnswer<DialogReport>(dialog =>
+                    {
+                        Assert.Equal(T("message_text"), StartSettingsJobsUi.Field<Label>(dialog, "label1").Text);
+                        StartSettingsJobsUi.Field<TextBox>(dialog, "ReportText").Text = "Hello from the settings!";
+                        StartSettingsJobsUi.Click(dialog, "SendButton");
+                    }))
+                    {
+                        StartSettingsJobsUi.Click(settings, "MessageButton");
+                        Assert.True(StartSettingsJobsUi.Pump(() => answer.Count == 1));
+                    }
+                }, text => text.Contains("Toast: "));
+                Assert.Contains("Toast: " + T("report_send_ok"), output);
+                string log = Backend.WaitForLog("Hellofromthesettings");
+                string line = log.Split('\n').First(l => l.Contains("Hellofromthesettings"));
+                Assert.StartsWith("complaint ", line);
+                Assert.Contains("\"qno\":\"0\"", line);
+                Assert.Contains("\"type\":\"-1\"", line);
+            }
+            finally
+            {
+                StartSettingsJobsUi.Dispose(settings);
+            }
+        }
+
+        [Fact]
+        public void TheUpdateButtonShowsOnlyWhenTheServerNamesANewerBuild()
+        {
+            Assert.Equal("2728", typeof(GlobalVars).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion);
+            string current = GlobalVars.CurrentVersion;
+            try
+            {
+                foreach ((string server, bool shown) in new[] { ("2729", true), ("2728", false), ("2727", false) })
+                {
+                    Backend.SetVersion("latest_build_version_ear_training_pc", server);
+                    // The settings answer signals the countdown after its update check.
+                    string output = StartSettingsJobsUi.Output(StartSettingsJobsUi.DownloadResources, text => GlobalVars.downloadingResources_theory.IsSet);
+                    Assert.Equal(server, GlobalVars.CurrentVersion);
+                    Assert.Equal(shown, output.Contains("Toast: " + T("MSG_UPDATE_AVAILABLE")));
+                    FormSettings settings = new FormSettings();
+                    settings.Show();
+                    try
+                    {
+                        Assert.Equal(shown, StartSettingsJobsUi.Field<Button>(settings, "UpdateButton").Visible);
+                    }
+                    finally
+                    {
+                        StartSettingsJobsUi.Dispose(settings);
+                    }
+                }
+            }
+            finally
+            {
+                Backend.SetVersion("latest_build_version_ear_training_pc", "2728");
+                GlobalVars.CurrentVersion = current;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Job 13: a resource the server holds in a newer version is downloaded at the start and
+    /// saved. The questions were loaded before the download, so its questions are those of the
+    /// next start.
+    /// </summary>
+    public class StartSettingsJobsResourceTests
+    {
+        [Fact]
+        public void ANewerResourceIsSavedAndItsQuestionsAreThoseOfTheNextStart()
+        {
+            string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Real Ear Training", "Data", "tonalitati.json");
+            string onServer = Path.Combine(Backend.DataDir, "resources", "tonalitati.json");
+            string version = GlobalVars.RESOURCE_VERSION_keySignatures;
+            List<string> loaded = Class_KeySignatures.Questions.Select(q => q.answerText).ToList();
+            File.WriteAllText(onServer, "{\"questions\":[{\"keysignature\":\"RE\",\"answer\":\"SI minor\",\"level\":1},{\"keysignature\":\"LA\",\"answer\":\"FA# minor\",\"level\":2}]}");
+            // Any version other than the one held counts as newer.
+            string newer = version + "-next";
+            Backend.SetVersion("tonalitati", newer);
+            try
+            {
+                StartSettingsJobsUi.DownloadResources();
+                Assert.True(StartSettingsJobsUi.Pump(() => Settings.Default.RESOURCE_VERSION_keySignatures == newer && File.Exists(saved)));
+                Assert.Equal("FA# minor", GlobalVars.OpenJson("tonalitati.json")["questions"][1]["answer"].ToString());
+                // This run keeps the questions it loaded at its start.
+                Assert.Equal(loaded, Class_KeySignatures.Questions.Select(q => q.answerText));
+
+                Dictionary<string, string> next = StartSettingsJobsNextStart.Run();
+                Assert.Equal(newer, next["RESOURCE_VERSION_keySignatures"]);
+                Assert.Equal("SI minor|FA# minor", next["keySignatures"]);
+            }
+            finally
+            {
+                Backend.SetVersion("tonalitati", "1.0.1");
+                File.Delete(onServer);
+                File.Delete(saved);
+                GlobalVars.RESOURCE_VERSION_keySignatures = version;
+                GlobalVars.SaveVariables();
+            }
+        }
+    }
+}
