@@ -262,8 +262,9 @@ namespace Real_Ear_Training_PC
 
             // label1 starts as a child of Score, which EnableButtons(false) hides at the end of a
             // test. It is moved into Score's cell of tableLayoutPanel1 so the summary stays
-            // visible.
+            // visible. Mono's grid keeps a cell for a hidden control, so the score leaves it.
             Score.Controls.Remove(label1);
+            tableLayoutPanel1.Controls.Remove(Score);
             tableLayoutPanel1.Controls.Add(label1, 0, 2);
 
             label1.Visible = true;
@@ -423,7 +424,8 @@ namespace Real_Ear_Training_PC
         }
         public void CheckAnswers(object sender, EventArgs e)
         {
-            if (currentQ == -1) //No questions available.
+            // No questions available, or the test has ended and currentQ may be a count.
+            if (currentQ == -1 || reachedTheEnd)
                 return;
 
             bool answer = false;
@@ -676,7 +678,8 @@ namespace Real_Ear_Training_PC
         }
         private void ReportButton_Click(object sender, EventArgs e)
         {
-            if (currentQ == -1) //No questions available.
+            // No questions available, or the test has ended and currentQ may be a count.
+            if (currentQ == -1 || reachedTheEnd)
                 return;
             GlobalVars.OverlayOn(Report);
         }

@@ -318,7 +318,9 @@ namespace Real_Ear_Training_PC
             a += GlobalVars.getTranslatedText("test_question_count_correct") + ": " + correctAnswers + "\r\n";
             // DisableButtons has already hidden Score by the time the summary shows. label1 is
             // moved out of it into Score's cell, because a child of a hidden control is not shown.
+            // Mono's grid keeps a cell for a hidden control, so the score, no longer used, leaves it.
             Score.Controls.Remove(label1);
+            tableLayoutPanel1.Controls.Remove(Score);
             tableLayoutPanel1.Controls.Add(label1, 0, 2);
             label1.Visible = true;
             label1.Text = a;
@@ -1252,7 +1254,8 @@ namespace Real_Ear_Training_PC
 
         private void ReportButton_Click(object sender, EventArgs e)
         {
-            if (currentQ == -1)
+            // After the end of a test no interval is on screen, and currentQ may be a count.
+            if (currentQ == -1 || reachedTheEnd)
                 return;
             GlobalVars.OverlayOn(Report);
         }

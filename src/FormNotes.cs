@@ -453,7 +453,8 @@ namespace Real_Ear_Training_PC {
         }
 
         private void ReportButton_Click(object sender, EventArgs e) {
-            if (currentQ == -1) {
+            // After the end of a test no note is on screen, and currentQ may be a count.
+            if (currentQ == -1 || reachedTheEnd) {
                 return;
             }
             GlobalVars.OverlayOn(Report);

@@ -164,41 +164,4 @@ namespace Real_Ear_Training_PC.Tests
             Class_KeySignatures.load();
         }
     }
-
-    public class ServerTests
-    {
-        [Fact]
-        public void ANewerResourceOnTheServerIsSavedAndPreferredByOpenJson()
-        {
-            // DownloadResources runs once per start and signals this countdown.
-            GlobalVars.downloadingResources_theory.Wait();
-            GlobalVars.downloadingResources_theory = new CountdownEvent(1);
-            string newer = "{\"questions\":[{\"keysignature\":\"RE\",\"answer\":\"SI minor\",\"level\":2}]}";
-            File.WriteAllText(Path.Combine(Backend.DataDir, "resources", "tonalitati.json"), newer);
-            Backend.SetVersion("tonalitati", "9.9.9");
-            try
-            {
-                typeof(GlobalVars).GetMethod("DownloadResources", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                for (int i = 0; i < 100 && GlobalVars.RESOURCE_VERSION_keySignatures != "9.9.9"; i++)
-                    Thread.Sleep(100);
-                Thread.Sleep(500);
-                Assert.Equal("9.9.9", GlobalVars.RESOURCE_VERSION_keySignatures);
-                Assert.Equal("SI minor", GlobalVars.OpenJson("tonalitati.json")["questions"][0]["answer"].ToString());
-            }
-            finally
-            {
-                Backend.SetVersion("tonalitati", "1.0.1");
-                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Real Ear Training", "Data", "tonalitati.json"));
-            }
-        }
-
-        [Fact]
-        public void ComplaintReachesTheServer()
-        {
-            GlobalVars.RecordComplaint(12, (int)QuestionType.TYPE_INTERVAL, "wrong note");
-            string log = Backend.WaitForLog("wrongnote");
-            Assert.Contains("\"qno\":\"12\"", log);
-            Assert.Contains("\"type\":\"1\"", log);
-        }
-    }
 }

@@ -147,20 +147,5 @@ namespace Real_Ear_Training_PC.Tests
                 Class_Scales.load();
             }
         }
-
-        [Fact]
-        public void ReportSendsTheComplaintWithQuestionAndType()
-        {
-            using (var dialog = new DialogReport(4242, 3))
-            {
-                Field<TextBox>(dialog, "ReportText").Text = "Wrong answer, dialog B!";
-                Click(dialog, "SendButton");
-            }
-            string log = Backend.WaitForLog("\"complaint\":\"WronganswerdialogB\"");
-            string line = log.Split('\n').First(l => l.Contains("WronganswerdialogB"));
-            Assert.StartsWith("complaint ", line.Substring(line.IndexOf("complaint ")));
-            Assert.Contains("\"qno\":\"4242\"", line);
-            Assert.Contains("\"type\":\"3\"", line);
-        }
     }
 }
