@@ -1,11 +1,10 @@
 namespace Real_Ear_Training_PC
 {
     /// <summary>
-    /// A horizontal slider from Minimum to Maximum, moved with the mouse or the arrow keys.
+    /// A horizontal slider from 0 to Maximum, moved with the mouse.
     /// </summary>
     public class Cmp_FM_ColorSlider : Control
     {
-        private int minimum;
         private int maximum = 100;
         private int value;
 
@@ -25,12 +24,6 @@ namespace Real_Ear_Training_PC
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
-        public int Minimum
-        {
-            get { return minimum; }
-            set { minimum = value; Value = this.value; }
-        }
-
         public int Maximum
         {
             get { return maximum; }
@@ -42,7 +35,7 @@ namespace Real_Ear_Training_PC
             get { return value; }
             set
             {
-                int v = Math.Max(minimum, Math.Min(maximum, value));
+                int v = Math.Max(0, Math.Min(maximum, value));
                 if (v != this.value)
                 {
                     this.value = v;
@@ -54,15 +47,13 @@ namespace Real_Ear_Training_PC
 
         private int ThumbX()
         {
-            int range = Math.Max(1, maximum - minimum);
-            return ThumbSize / 2 + (Width - ThumbSize) * (value - minimum) / range;
+            return ThumbSize / 2 + (Width - ThumbSize) * value / Math.Max(1, maximum);
         }
 
         private void SetFromMouse(int x)
         {
-            int range = maximum - minimum;
             int track = Math.Max(1, Width - ThumbSize);
-            Value = minimum + (int)Math.Round((x - ThumbSize / 2) * (double)range / track);
+            Value = (int)Math.Round((x - ThumbSize / 2) * (double)maximum / track);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -77,24 +68,6 @@ namespace Real_Ear_Training_PC
             if (e.Button == MouseButtons.Left)
             {
                 SetFromMouse(e.X);
-            }
-        }
-
-        protected override bool IsInputKey(Keys keyData)
-        {
-            return keyData == Keys.Left || keyData == Keys.Right || base.IsInputKey(keyData);
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Left)
-            {
-                Value -= (int)SmallChange;
-            }
-            if (e.KeyCode == Keys.Right)
-            {
-                Value += (int)SmallChange;
             }
         }
 

@@ -9,7 +9,6 @@ namespace Real_Ear_Training_PC
         public void setEnabled(bool enabled)
         {
             Enabled = enabled;
-            Invalidate();
         }
 
         /// <summary>

@@ -10,13 +10,13 @@ namespace Real_Ear_Training_PC
     {
         public Label TitleLabel;
         public TextBox HelpText;
-        private Button CloseButton;
+        private Cmp_FM_RoundedButton CloseButton;
 
         public DialogAbout(string help, string title)
         {
             TitleLabel = new Label();
             HelpText = new TextBox();
-            CloseButton = new Button();
+            CloseButton = new Cmp_FM_RoundedButton();
             TableLayoutPanel grid = new TableLayoutPanel();
             grid.Dock = DockStyle.Fill;
             grid.RowCount = 3;

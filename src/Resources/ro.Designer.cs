@@ -1,6 +1,6 @@
 //------------------------------------------------------------------------------
 // Written by hand in the shape of a Visual Studio strongly typed resource class.
-// Only the ResourceManager and Culture members are kept: the texts are looked up
+// Only the ResourceManager member is kept: the texts are looked up
 // by key through GlobalVars.getTranslatedText, so there are no per-key properties.
 // The resources come from Resources/ro.resx, embedded as
 // Real_Ear_Training_PC.Resources.ro.resources.
@@ -19,8 +19,6 @@ namespace Real_Ear_Training_PC.Resources {
 
         private static global::System.Resources.ResourceManager resourceMan;
 
-        private static global::System.Globalization.CultureInfo resourceCulture;
-
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal ro() {
         }
@@ -36,20 +34,6 @@ namespace Real_Ear_Training_PC.Resources {
                     resourceMan = temp;
                 }
                 return resourceMan;
-            }
-        }
-
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            get {
-                return resourceCulture;
-            }
-            set {
-                resourceCulture = value;
             }
         }
     }

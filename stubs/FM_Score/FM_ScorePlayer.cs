@@ -9,7 +9,6 @@ namespace FM_Score
         private readonly object sync = new object();
         private string loadedNotes = "";
         private int tempo;
-        private bool playing, showProgress;
 
         private FM_ScorePlayer() { }
         public static FM_ScorePlayer getInstance { get; } = new FM_ScorePlayer();
@@ -34,9 +33,10 @@ namespace FM_Score
         public void playKey(int key) { lock (sync) Console.WriteLine("FM_ScorePlayer: key down " + key + " " + KeyName(key)); }
         public void stopKey(int key) { lock (sync) Console.WriteLine("FM_ScorePlayer: key up " + key + " " + KeyName(key)); }
 
-        public void StartPlaying() { lock (sync) playing = true; }
-        public void StopPlaying() { lock (sync) playing = false; }
+        // Nothing sounds, so there is nothing to start, stop or show progress for.
+        public void StartPlaying() { }
+        public void StopPlaying() { }
         public void CustomDelay(int ms) => Thread.Sleep(Math.Max(0, ms));
-        public void setShowProgress(bool show) { lock (sync) showProgress = show; }
+        public void setShowProgress(bool show) { }
     }
 }
