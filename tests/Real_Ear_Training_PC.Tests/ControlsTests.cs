@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Real_Ear_Training_PC.Tests
@@ -13,12 +10,6 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class KeyboardControlsTests
     {
-        private static void Mouse(Control control, string handler, int x, int y)
-        {
-            MethodInfo method = typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            method.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
-        }
-
         [Fact]
         public void KeyboardViewFindsWhiteAndBlackKeysFromTheVisibleStart()
         {
@@ -55,26 +46,25 @@ namespace Real_Ear_Training_PC.Tests
         {
             float start = GlobalVars.START_WITH;
             int display = GlobalVars.DISPLAY_COUNT;
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
+            string text;
             try
             {
                 GlobalVars.DISPLAY_COUNT = 14;
                 GlobalVars.START_WITH = 28;
                 Cmp_FM_KeyboardView view = new Cmp_FM_KeyboardView { Size = new Size(1400, 300) };
-                Console.SetOut(output);
-                Mouse(view, "OnMouseDown", 50, 280);
-                Mouse(view, "OnMouseUp", 50, 280);
-                Mouse(view, "OnMouseDown", 100, 50);
-                Mouse(view, "OnMouseUp", 300, 280);
+                text = Screens.Output(() =>
+                {
+                    Screens.Mouse(view, "OnMouseDown", 50, 280);
+                    Screens.Mouse(view, "OnMouseUp", 50, 280);
+                    Screens.Mouse(view, "OnMouseDown", 100, 50);
+                    Screens.Mouse(view, "OnMouseUp", 300, 280);
+                });
             }
             finally
             {
-                Console.SetOut(console);
                 GlobalVars.START_WITH = start;
                 GlobalVars.DISPLAY_COUNT = display;
             }
-            string text = output.ToString();
             Assert.Contains("FM_ScorePlayer: key down 48 A4", text);
             Assert.Contains("FM_ScorePlayer: key up 48 A4", text);
             Assert.Contains("FM_ScorePlayer: key down 49 A#4", text);
@@ -93,11 +83,11 @@ namespace Real_Ear_Training_PC.Tests
                 Cmp_FM_KeyboardView view = new Cmp_FM_KeyboardView { Size = new Size(1400, 300) };
                 // 52 white keys of 10 pixels.
                 Cmp_FM_KeyboardViewSmall strip = new Cmp_FM_KeyboardViewSmall { Size = new Size(520, 40), MainKeyboard = view };
-                Mouse(strip, "OnMouseDown", 3, 20);
+                Screens.Mouse(strip, "OnMouseDown", 3, 20);
                 Assert.Equal(0f, GlobalVars.START_WITH);
-                Mouse(strip, "OnMouseMove", 519, 20);
+                Screens.Mouse(strip, "OnMouseMove", 519, 20);
                 Assert.Equal(38f, GlobalVars.START_WITH);
-                Mouse(strip, "OnMouseMove", 356, 20);
+                Screens.Mouse(strip, "OnMouseMove", 356, 20);
                 Assert.Equal(29f, GlobalVars.START_WITH);
                 Assert.Equal(Cmp_FM_KeyboardView.WhiteKeyNumber(29), view.KeyAt(50, 280));
             }

@@ -1,5 +1,3 @@
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Real_Ear_Training_PC.Tests
@@ -10,29 +8,17 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class DialogsATests
     {
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Click(Form form, string button)
-        {
-            object b = Field<CMP_FM_RoundedCheckButton>(form, button);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void Difficulty2TogglesEasyAndHardAndCallsBack()
         {
             int calls = 0;
             using (var dialog = new DialogDifficulty2(true, false, delegate { calls++; }))
             {
-                Click(dialog, "Button2");
+                Screens.Click(dialog, "Button2");
                 Assert.Equal((true, true, 1), (dialog.Easy, dialog.Hard, calls));
-                Click(dialog, "Button1");
+                Screens.Click(dialog, "Button1");
                 Assert.Equal((false, true, 2), (dialog.Easy, dialog.Hard, calls));
-                Assert.False(Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
+                Assert.False(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
             }
         }
 
@@ -41,9 +27,9 @@ namespace Real_Ear_Training_PC.Tests
         {
             using (var dialog = new DialogDifficulty3(false, true, false, null))
             {
-                Click(dialog, "Button1");
-                Click(dialog, "Button2");
-                Click(dialog, "Button3");
+                Screens.Click(dialog, "Button1");
+                Screens.Click(dialog, "Button2");
+                Screens.Click(dialog, "Button3");
                 Assert.Equal((true, false, true), (dialog.Difficulty1, dialog.Difficulty2, dialog.Difficulty3));
             }
         }
@@ -54,10 +40,10 @@ namespace Real_Ear_Training_PC.Tests
             int calls = 0;
             using (var dialog = new DialogNotesClef(true, false, delegate { calls++; }))
             {
-                Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
-                Click(dialog, "Button1");
+                Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                Screens.Click(dialog, "Button1");
                 Assert.Equal((true, true, 1), (dialog.Bass, dialog.Treble, calls));
-                Click(dialog, "Button2");
+                Screens.Click(dialog, "Button2");
                 Assert.Equal((false, true, 2), (dialog.Bass, dialog.Treble, calls));
             }
         }
@@ -68,10 +54,10 @@ namespace Real_Ear_Training_PC.Tests
             int calls = 0;
             using (var dialog = new DialogIntervalsType(true, delegate { calls++; }))
             {
-                Click(dialog, "Button2");
-                Click(dialog, "Button2");
+                Screens.Click(dialog, "Button2");
+                Screens.Click(dialog, "Button2");
                 Assert.Equal((false, 2), (dialog.Simple, calls));
-                Assert.Equal((false, true), (Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked, Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked));
+                Assert.Equal((false, true), (Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked, Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked));
             }
         }
 
@@ -86,20 +72,20 @@ namespace Real_Ear_Training_PC.Tests
                 Class_Intervals.INTERVALS_RECOGNITION_10 = false;
                 using (var dialog = new DialogIntervals(delegate { calls++; }))
                 {
-                    Assert.Equal(GlobalVars.getTranslatedText("_2minor") + " / " + GlobalVars.getTranslatedText("_2M"), Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Text);
-                    Click(dialog, "Button2");
+                    Assert.Equal(GlobalVars.getTranslatedText("_2minor") + " / " + GlobalVars.getTranslatedText("_2M"), Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Text);
+                    Screens.Click(dialog, "Button2");
                     Assert.Equal((true, false, 1), (Class_Intervals.INTERVALS_RECOGNITION_2, Class_Intervals.INTERVALS_RECOGNITION_10, calls));
-                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                    Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
                 }
 
                 Class_Intervals.INTERVALS_SIMPLE = false;
                 Class_Intervals.INTERVALS_RECOGNITION_15 = true;
                 using (var dialog = new DialogIntervals(null))
                 {
-                    Assert.Equal(GlobalVars.getTranslatedText("_10minor") + " / " + GlobalVars.getTranslatedText("_10M"), Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Text);
-                    Assert.False(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
-                    Click(dialog, "Button2");
-                    Click(dialog, "Button7");
+                    Assert.Equal(GlobalVars.getTranslatedText("_10minor") + " / " + GlobalVars.getTranslatedText("_10M"), Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Text);
+                    Assert.False(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                    Screens.Click(dialog, "Button2");
+                    Screens.Click(dialog, "Button7");
                     Assert.Equal((true, true, false), (Class_Intervals.INTERVALS_RECOGNITION_2, Class_Intervals.INTERVALS_RECOGNITION_10, Class_Intervals.INTERVALS_RECOGNITION_15));
                 }
             }

@@ -1,6 +1,4 @@
 using System.Drawing;
-using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace Real_Ear_Training_PC.Tests
@@ -12,18 +10,6 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class DialogsBTests
     {
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Click(Form form, string button)
-        {
-            object b = Field<Button>(form, button);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
-        }
-
         [Fact]
         public void LanguageSwitchesTheTranslationsAndTheDialogsOwnTexts()
         {
@@ -32,16 +18,16 @@ namespace Real_Ear_Training_PC.Tests
                 GlobalVars.SetLanguage("EN");
                 using (var dialog = new DialogLanguage())
                 {
-                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
-                    Click(dialog, "Button2");
+                    Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
+                    Screens.Click(dialog, "Button2");
                     Assert.Equal(1, GlobalVars.LANGUAGE);
                     Assert.Equal("Închide", GlobalVars.getTranslatedText("close_text"));
-                    Assert.Equal("Închide", Field<Cmp_FM_RoundedButton>(dialog, "CloseButton").Text);
-                    Click(dialog, "Button3");
+                    Assert.Equal("Închide", Screens.Field<Cmp_FM_RoundedButton>(dialog, "CloseButton").Text);
+                    Screens.Click(dialog, "Button3");
                     Assert.Equal(2, GlobalVars.LANGUAGE);
                     Assert.Equal("Schließen", GlobalVars.getTranslatedText("close_text"));
-                    Assert.Equal("Deutsch", Field<CMP_FM_RoundedCheckButton>(dialog, "Button3").Text);
-                    Assert.Equal((false, false, true), (Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked, Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked, Field<CMP_FM_RoundedCheckButton>(dialog, "Button3").Checked));
+                    Assert.Equal("Deutsch", Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button3").Text);
+                    Assert.Equal((false, false, true), (Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked, Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked, Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button3").Checked));
                 }
             }
             finally
@@ -58,14 +44,14 @@ namespace Real_Ear_Training_PC.Tests
                 GlobalVars.setTheme(0);
                 using (var dialog = new DialogTheme())
                 {
-                    Click(dialog, "Button2");
+                    Screens.Click(dialog, "Button2");
                     Assert.Equal(1, GlobalVars.THEME);
                     Assert.Equal(Color.FromArgb(255, 255, 255).ToArgb(), Class_Theme.theme.DialogBackgroundColor.ToArgb());
-                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
-                    Click(dialog, "Button1");
+                    Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                    Screens.Click(dialog, "Button1");
                     Assert.Equal(0, GlobalVars.THEME);
                     Assert.Equal(Color.FromArgb(50, 50, 50).ToArgb(), Class_Theme.theme.DialogBackgroundColor.ToArgb());
-                    Assert.False(Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                    Assert.False(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
                 }
             }
             finally
@@ -86,15 +72,15 @@ namespace Real_Ear_Training_PC.Tests
                 using (var dialog = new DialogNotation(delegate { calls++; }))
                 {
                     Assert.Equal("B", GlobalVars.GetKeyName("SI"));
-                    Click(dialog, "Button4");
+                    Screens.Click(dialog, "Button4");
                     Assert.Equal((3, "H", 1), (GlobalVars.KEY_NOTATION_USE1, GlobalVars.GetKeyName("SI"), calls));
-                    Assert.True(Field<CMP_FM_RoundedCheckButton>(dialog, "Button4").Checked);
-                    Click(dialog, "Button3");
+                    Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button4").Checked);
+                    Screens.Click(dialog, "Button3");
                     Assert.Equal((2, "Si", 2), (GlobalVars.KEY_NOTATION_USE1, GlobalVars.GetKeyName("SI"), calls));
-                    Assert.EndsWith("(La4)", Field<CMP_FM_RoundedCheckButton>(dialog, "OctaveButton").Text);
-                    Click(dialog, "OctaveButton");
+                    Assert.EndsWith("(La4)", Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "OctaveButton").Text);
+                    Screens.Click(dialog, "OctaveButton");
                     Assert.Equal((!octave, 3), (GlobalVars.KEY_NOTATION_USE_OCTAVE, calls));
-                    Assert.Equal(!octave, Field<CMP_FM_RoundedCheckButton>(dialog, "OctaveButton").Checked);
+                    Assert.Equal(!octave, Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "OctaveButton").Checked);
                 }
             }
             finally
@@ -118,24 +104,24 @@ namespace Real_Ear_Training_PC.Tests
                 Class_Scales.MODES_TYPE = 1;
                 using (var dialog = new DialogScales(delegate { calls++; }))
                 {
-                    Click(dialog, "Button2");
+                    Screens.Click(dialog, "Button2");
                     Class_Scales.load();
                     Assert.Equal((!dorian, 1), (Class_Scales.MODED_Dorian, calls));
-                    Assert.Equal(!dorian, Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
+                    Assert.Equal(!dorian, Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button2").Checked);
                 }
                 Class_Scales.MODES_TYPE = 0;
                 using (var dialog = new DialogScales(null))
                 {
-                    Click(dialog, "Button4");
+                    Screens.Click(dialog, "Button4");
                     Class_Scales.load();
                     Assert.Equal((!harmonicMinor, lidian, !dorian), (Class_Scales.MODES_m_Harmonic, Class_Scales.MODES_Lidian, Class_Scales.MODED_Dorian));
-                    Assert.Equal(!harmonicMinor, Field<CMP_FM_RoundedCheckButton>(dialog, "Button4").Checked);
+                    Assert.Equal(!harmonicMinor, Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button4").Checked);
                 }
                 // Pentatonic has no flags: the dialog holds only the note and Close.
                 Class_Scales.MODES_TYPE = 2;
                 using (var dialog = new DialogScales(null))
                 {
-                    Assert.Equal(GlobalVars.getTranslatedText("modes_pentatonic_all"), Field<Cmp_FM_Label>(dialog, "label1").Text);
+                    Assert.Equal(GlobalVars.getTranslatedText("modes_pentatonic_all"), Screens.Field<Cmp_FM_Label>(dialog, "label1").Text);
                 }
             }
             finally

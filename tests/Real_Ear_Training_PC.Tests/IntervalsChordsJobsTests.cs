@@ -1,6 +1,4 @@
-using System.Diagnostics;
 using System.Reflection;
-using System.Text.Json.Nodes;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,84 +12,23 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class IntervalsChordsJobsTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        private static void Set(object o, string name, object value) => o.GetType().GetField(name, Any)?.SetValue(o, value);
-        private static void Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
-        private static void OnClick(object control) => typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
-        private static void Press(Form form, string button) => Get<Button>(form, button).PerformClick();
-        private static string Text(Form form, string control) => Get<Control>(form, control).Text;
+        private static void Press(Form form, string button) => Screens.Field<Button>(form, button).PerformClick();
+        private static string Text(Form form, string control) => Screens.Field<Control>(form, control).Text;
         private static string T(string key) => GlobalVars.getTranslatedText(key);
 
         /// <summary>
-        /// Closes every modal form from a timer: the answer popup (its text is kept), and any other
-        /// dialog after OnDialog has worked it.
+        /// The settings of a Class_Intervals or Class_Chords and the two tempos as they are now;
+        /// the action returned disposes every form opened since, then puts them back.
         /// </summary>
-        private sealed class Modals : IDisposable
+        private static Action KeepSettingsAndForms(Type settings)
         {
-            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 30 };
-            public readonly List<string> Popups = new List<string>();
-            public Action<Form> OnDialog;
-
-            public Modals()
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        timer.Stop();
-                        if (f is DialogPopup p)
-                            Popups.Add(p.label1.Text);
-                        else
-                            OnDialog?.Invoke(f);
-                        if (f.Visible)
-                            f.Close();
-                        timer.Start();
-                    }
-                };
-                timer.Start();
-            }
-
-            /// <summary>Clicks a menu button that opens its dialog over GlobalVars.OverlayOn.</summary>
-            public void Through(Form menu, string button, Action<Form> onDialog)
-            {
-                OnDialog = onDialog;
-                Press(menu, button);
-                Stopwatch sw = Stopwatch.StartNew();
-                while (Application.OpenForms.OfType<FormOverlay>().Any() && sw.ElapsedMilliseconds < 10000)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                Assert.Empty(Application.OpenForms.OfType<FormOverlay>());
-                OnDialog = null;
-            }
-
-            public void Dispose() { timer.Stop(); timer.Dispose(); }
-        }
-
-        /// <summary>The settings of a Class_Intervals or Class_Chords, to put back afterwards.</summary>
-        private static Action Keep(Type settings)
-        {
-            var fields = settings.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType.IsValueType).ToList();
-            var values = fields.Select(f => f.GetValue(null)).ToList();
+            Form[] before = Screens.OpenForms();
+            Action restore = Screens.Keep(settings);
             int intervals = GlobalVars.DURATION_INTERVALS, chords = GlobalVars.DURATION_CHORDS;
-            HashSet<Form> open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             return delegate
             {
-                // A menu reopens the default menu and a running test asks first, unless told not to.
-                for (int round = 0; round < 3; round++)
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !open.Contains(f)).ToList())
-                    {
-                        Set(f, "SwitchForm", true);
-                        Set(f, "exitTo", "");
-                        (f.GetType().GetField("timer", Any)?.GetValue(f) as Class_Timer)?.Stop();
-                        f.Dispose();
-                    }
-                for (int i = 0; i < fields.Count; i++)
-                    fields[i].SetValue(null, values[i]);
-                settings.GetMethod("save").Invoke(null, null);
+                Screens.DisposeAll(before);
+                restore();
                 GlobalVars.DURATION_INTERVALS = intervals;
                 GlobalVars.DURATION_CHORDS = chords;
                 GlobalVars.SaveVariables();
@@ -108,28 +45,8 @@ namespace Real_Ear_Training_PC.Tests
         {
             Press(menu, button);
             Assert.True(menu.IsDisposed || !menu.Visible);
-            return Application.OpenForms.OfType<T>().Single();
+            return Screens.OpenForm<T>();
         }
-
-        private static string Output(Action action, string awaited = null)
-        {
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(TextWriter.Synchronized(output));
-            try
-            {
-                action();
-                for (int i = 0; awaited != null && !output.ToString().Contains(awaited) && i < 300; i++)
-                    Thread.Sleep(10);
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return output.ToString();
-        }
-
-        private static string[] Keys(CQuestion q) => JsonNode.Parse(q.keys).AsArray().Select(k => k.ToString()).ToArray();
 
         /// <summary>Backend log lines holding all the given parts.</summary>
         private static int Logged(params string[] parts) =>
@@ -144,8 +61,6 @@ namespace Real_Ear_Training_PC.Tests
 
         private static string Event(int mode, QuestionType type, int qno, bool right) =>
             "\"mode\":\"" + mode + "\",\"qType\":\"" + (int)type + "\",\"question\":\"" + qno + "\",\"answer\":\"" + (right ? 1 : 0) + "\"";
-
-        private static int Today(QuestionType type) => GlobalVars.sql.getCount(type, DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year);
 
         // Pitch of a key such as "Eb4": (letter steps, semitones) from C0.
         private static (int steps, int semis) Pitch(string key)
@@ -172,14 +87,14 @@ namespace Real_Ear_Training_PC.Tests
         /// <summary>The English name of the interval the two notes sound, worked out from the notes.</summary>
         private static string IntervalName(CQuestion q)
         {
-            var p = Keys(q).Select(Pitch).OrderBy(x => x.semis).ThenBy(x => x.steps).ToArray();
+            var p = Screens.Keys(q).Select(Pitch).OrderBy(x => x.semis).ThenBy(x => x.steps).ToArray();
             return IntervalNames[Array.IndexOf(IntervalSizes, (p[1].steps - p[0].steps, p[1].semis - p[0].semis))];
         }
 
         /// <summary>"Major 6/3" and so on, worked out from the three notes.</summary>
         private static string ChordName(CQuestion q)
         {
-            var p = Keys(q).Select(Pitch).OrderBy(x => x.semis).ToArray();
+            var p = Screens.Keys(q).Select(Pitch).OrderBy(x => x.semis).ToArray();
             int inversion = (p[1].steps - p[0].steps, p[2].steps - p[0].steps) == (2, 4) ? 0 : (p[1].steps - p[0].steps) == 2 ? 1 : 2;
             var root = p[(3 - inversion) % 3];
             int[] up = p.Where(x => x != root).Select(x => ((x.semis - root.semis) % 12 + 12) % 12).OrderBy(x => x).ToArray();
@@ -192,7 +107,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void IntervalsMenuTypeDifficultyIntervalsHarmonicAndStaveChangeTheSelectedCount()
         {
-            Action restore = Keep(typeof(Class_Intervals));
+            Action restore = KeepSettingsAndForms(typeof(Class_Intervals));
             try
             {
                 GlobalVars.SetLanguage("EN");
@@ -212,28 +127,25 @@ namespace Real_Ear_Training_PC.Tests
                 // Harmonic: a unison played together is one note.
                 Press(menu, "HarmonicButton");
                 Assert.Equal(selected(q => simple(q) && q.answer != 1), Text(menu, "SelectedqLabel"));
-                Assert.True(Get<CMP_FM_RoundedCheckButton>(menu, "HarmonicButton").Checked && !Get<CMP_FM_RoundedCheckButton>(menu, "MelodicButton").Checked);
+                Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(menu, "HarmonicButton").Checked && !Screens.Field<CMP_FM_RoundedCheckButton>(menu, "MelodicButton").Checked);
                 // Stave hidden: the diminished fifth sounds as the augmented fourth.
                 Press(menu, "EarTrainingButton");
                 Assert.Equal(selected(q => simple(q) && q.answer != 1 && q.answer != 9), Text(menu, "SelectedqLabel"));
-                using (Modals modals = new Modals())
-                {
-                    modals.Through(menu, "TypeButton", d => OnClick(Get<Button>(d, "Button2")));
-                    Assert.Equal(selected(q => compound(q) && q.answer != 8), Text(menu, "SelectedqLabel"));
-                    Press(menu, "SightReadingButton");
-                    Press(menu, "MelodicButton");
-                    Assert.Equal(selected(compound), Text(menu, "SelectedqLabel"));
-                    modals.Through(menu, "DifficultyButton", d => OnClick(Get<Button>(d, "Button2")));
-                    Assert.Equal(selected(q => compound(q) && q.level == 0), Text(menu, "SelectedqLabel"));
-                    modals.Through(menu, "IntervalButton", d => OnClick(Get<Button>(d, "Button4")));
-                    Assert.Equal(selected(q => compound(q) && q.level == 0 && q.answer != 7 && q.answer != 8), Text(menu, "SelectedqLabel"));
-                    Assert.Equal((false, true, false, false), (Properties.Settings.Default.INTERVALS_SIMPLE, Properties.Settings.Default.INTERVALS_RECOGNITION_EASY,
-                        Properties.Settings.Default.INTERVALS_RECOGNITION_HARD, Properties.Settings.Default.INTERVALS_RECOGNITION_12));
-                    Assert.True(Get<Button>(menu, "PracticeButton").Enabled);
-                    modals.Through(menu, "DifficultyButton", d => OnClick(Get<Button>(d, "Button1")));
-                    Assert.Equal(selected(q => false), Text(menu, "SelectedqLabel"));
-                    Assert.False(Get<Button>(menu, "PracticeButton").Enabled || Get<Button>(menu, "TestButton").Enabled);
-                }
+                Screens.Through<DialogIntervalsType>(() => Press(menu, "TypeButton"), d => Screens.Click(d, "Button2"));
+                Assert.Equal(selected(q => compound(q) && q.answer != 8), Text(menu, "SelectedqLabel"));
+                Press(menu, "SightReadingButton");
+                Press(menu, "MelodicButton");
+                Assert.Equal(selected(compound), Text(menu, "SelectedqLabel"));
+                Screens.Through<DialogDifficulty2>(() => Press(menu, "DifficultyButton"), d => Screens.Click(d, "Button2"));
+                Assert.Equal(selected(q => compound(q) && q.level == 0), Text(menu, "SelectedqLabel"));
+                Screens.Through<DialogIntervals>(() => Press(menu, "IntervalButton"), d => Screens.Click(d, "Button4"));
+                Assert.Equal(selected(q => compound(q) && q.level == 0 && q.answer != 7 && q.answer != 8), Text(menu, "SelectedqLabel"));
+                Assert.Equal((false, true, false, false), (Properties.Settings.Default.INTERVALS_SIMPLE, Properties.Settings.Default.INTERVALS_RECOGNITION_EASY,
+                    Properties.Settings.Default.INTERVALS_RECOGNITION_HARD, Properties.Settings.Default.INTERVALS_RECOGNITION_12));
+                Assert.True(Screens.Field<Button>(menu, "PracticeButton").Enabled);
+                Screens.Through<DialogDifficulty2>(() => Press(menu, "DifficultyButton"), d => Screens.Click(d, "Button1"));
+                Assert.Equal(selected(q => false), Text(menu, "SelectedqLabel"));
+                Assert.False(Screens.Field<Button>(menu, "PracticeButton").Enabled || Screens.Field<Button>(menu, "TestButton").Enabled);
             }
             finally
             {
@@ -244,7 +156,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void IntervalsPracticePlaysTheQuestionTogetherAndRecordsRightAndWrong()
         {
-            Action restore = Keep(typeof(Class_Intervals));
+            Action restore = KeepSettingsAndForms(typeof(Class_Intervals));
             try
             {
                 SetAll(typeof(Class_Intervals), "INTERVALS_RECOGNITION", true);
@@ -256,22 +168,23 @@ namespace Real_Ear_Training_PC.Tests
                 FormIntervalsMenu menu = new FormIntervalsMenu();
                 menu.Show();
                 FormIntervals form = Opened<FormIntervals>(menu, "PracticeButton");
-                List<CQuestion> list = Get<List<CQuestion>>(form, "Intervals");
+                List<CQuestion> list = Screens.Field<List<CQuestion>>(form, "Intervals");
                 Assert.Equal(Class_Intervals.Questions.Count(q => q.type == QuestionType.TYPE_INTERVAL && q.level == 0 && q.answer != 1), list.Count);
-                Assert.False(Get<Button>(form, "Button1").Enabled);
+                Assert.False(Screens.Field<Button>(form, "Button1").Enabled);
 
-                FM_Score.FM_Score score = Get<FM_Score.FM_Score>(form, "Score");
+                FM_Score.FM_Score score = Screens.Field<FM_Score.FM_Score>(form, "Score");
                 Assert.Equal(T("question") + " " + list[0].qno, score.QID);
-                string played = Output(() => OnClick(score));
-                Assert.Contains("FM_ScorePlayer: play [" + string.Join(" ", Keys(list[0])) + "] tempo 160", played);
+                string played = Screens.Output(() => Screens.Click(score));
+                Assert.Contains("FM_ScorePlayer: play [" + string.Join(" ", Screens.Keys(list[0])) + "] tempo 160", played);
 
-                using (Modals modals = new Modals())
+                List<string> popups = new List<string>();
+                using (Screens.ClosePopups(texts: popups))
                 {
                     int right = Logged(Event(0, QuestionType.TYPE_INTERVAL, list[0].qno, true));
                     Press(form, "Button" + list[0].answer);
                     int wrong = Logged(Event(0, QuestionType.TYPE_INTERVAL, list[1].qno, false));
                     Press(form, "Button" + (list[1].answer == 14 ? 2 : list[1].answer + 1));
-                    Assert.Equal(new[] { T("correct"), T("incorrect") }, modals.Popups);
+                    Assert.Equal(new[] { T("correct"), T("incorrect") }, popups);
                     AwaitLogged(right + 1, Event(0, QuestionType.TYPE_INTERVAL, list[0].qno, true));
                     AwaitLogged(wrong + 1, Event(0, QuestionType.TYPE_INTERVAL, list[1].qno, false));
                 }
@@ -288,7 +201,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void IntervalsTestRecordsEachAnswerSkipsWithoutRecordingAndEndsWithTheSummary()
         {
-            Action restore = Keep(typeof(Class_Intervals));
+            Action restore = KeepSettingsAndForms(typeof(Class_Intervals));
             try
             {
                 SetAll(typeof(Class_Intervals), "INTERVALS_RECOGNITION", false);
@@ -300,22 +213,23 @@ namespace Real_Ear_Training_PC.Tests
                 FormIntervalsMenu menu = new FormIntervalsMenu();
                 menu.Show();
                 FormIntervals form = Opened<FormIntervals>(menu, "TestButton");
-                List<CQuestion> list = Get<List<CQuestion>>(form, "Intervals");
+                List<CQuestion> list = Screens.Field<List<CQuestion>>(form, "Intervals");
                 Assert.Equal(18, list.Count);
                 Assert.Equal(T("skip_question"), Text(form, "SkipShowButton"));
-                int before = Today(QuestionType.TYPE_INTERVAL);
+                int before = Screens.TodaysAnswers(QuestionType.TYPE_INTERVAL);
                 int tries = GlobalVars.sql.getNumTries(list[0].qno, QuestionType.TYPE_INTERVAL);
-                using (Modals modals = new Modals())
+                List<string> popups = new List<string>();
+                using (Screens.ClosePopups(texts: popups))
                 {
                     Press(form, "SkipShowButton");
                     for (int i = 1; i < list.Count; i++)
                         Press(form, "Button" + (i % 3 == 0 ? (list[i].answer == 14 ? 13 : 14) : list[i].answer));
-                    Assert.Equal(list.Count - 1, modals.Popups.Count);
+                    Assert.Equal(list.Count - 1, popups.Count);
                 }
-                Assert.Equal(before + list.Count - 1, Today(QuestionType.TYPE_INTERVAL));
+                Assert.Equal(before + list.Count - 1, Screens.TodaysAnswers(QuestionType.TYPE_INTERVAL));
                 Assert.Equal(tries, GlobalVars.sql.getNumTries(list[0].qno, QuestionType.TYPE_INTERVAL));
-                Assert.True(Get<bool>(form, "reachedTheEnd") && Get<Button>(form, "FinishedTestButton").Visible);
-                Assert.False(Get<Button>(form, "Button14").Enabled || Get<Control>(form, "Score").Visible);
+                Assert.True(Screens.Field<bool>(form, "reachedTheEnd") && Screens.Field<Button>(form, "FinishedTestButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "Button14").Enabled || Screens.Field<Control>(form, "Score").Visible);
                 string summary = Text(form, "label1");
                 Assert.StartsWith(T("test_summary"), summary);
                 Assert.Contains(T("test_question_count") + ": " + list.Count, summary);
@@ -334,7 +248,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void EachIntervalButtonAnswersForTheIntervalItNames()
         {
-            Action restore = Keep(typeof(Class_Intervals));
+            Action restore = KeepSettingsAndForms(typeof(Class_Intervals));
             try
             {
                 GlobalVars.SetLanguage("EN");
@@ -346,19 +260,19 @@ namespace Real_Ear_Training_PC.Tests
                     Class_Intervals.INTERVALS_SIMPLE = simple;
                     FormIntervals form = new FormIntervals();
                     form.Show();
-                    List<CQuestion> list = Get<List<CQuestion>>(form, "Intervals");
+                    List<CQuestion> list = Screens.Field<List<CQuestion>>(form, "Intervals");
                     foreach (CQuestion q in list)
                         Assert.Equal(IntervalName(q), Text(form, "Button" + q.answer));
-                    using (Modals modals = new Modals())
+                    List<string> popups = new List<string>();
+                    using (Screens.ClosePopups(texts: popups))
                         for (int answer = 1; answer <= (simple ? 14 : 13); answer++)
                         {
-                            Set(form, "currentQ", list.FindIndex(q => q.answer == answer));
+                            Screens.SetField(form, "currentQ", list.FindIndex(q => q.answer == answer));
                             Press(form, "Button" + answer);
-                            Assert.Equal(T("correct"), modals.Popups.Last());
+                            Assert.Equal(T("correct"), popups.Last());
                         }
-                    Assert.Equal(simple, Get<Button>(form, "Button14").Visible);
-                    Set(form, "exitTo", "");
-                    form.Dispose();
+                    Assert.Equal(simple, Screens.Field<Button>(form, "Button14").Visible);
+                    Screens.Dispose(form);
                 }
             }
             finally
@@ -375,7 +289,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void HiddenStaveDropsTheDiminishedTwelfthAndATestThatRunsOutOfTimeCountsOnlyTheQuestionsDone()
         {
-            Action restore = Keep(typeof(Class_Intervals));
+            Action restore = KeepSettingsAndForms(typeof(Class_Intervals));
             try
             {
                 SetAll(typeof(Class_Intervals), "INTERVALS_RECOGNITION", true);
@@ -385,15 +299,15 @@ namespace Real_Ear_Training_PC.Tests
                 Class_Intervals.mode = ValueMode.TEST;
                 FormIntervals form = new FormIntervals();
                 form.Show();
-                Assert.DoesNotContain(Get<List<CQuestion>>(form, "Intervals"), q => q.answer == 8);
-                Assert.True(Get<Button>(form, "Button6").Enabled && Get<Button>(form, "Button7").Enabled);
-                Assert.False(Get<Button>(form, "Button8").Enabled);
-                Assert.True(Get<FM_Score.FM_Score>(form, "Score").AudioOnly);
+                Assert.DoesNotContain(Screens.Field<List<CQuestion>>(form, "Intervals"), q => q.answer == 8);
+                Assert.True(Screens.Field<Button>(form, "Button6").Enabled && Screens.Field<Button>(form, "Button7").Enabled);
+                Assert.False(Screens.Field<Button>(form, "Button8").Enabled);
+                Assert.True(Screens.Field<FM_Score.FM_Score>(form, "Score").AudioOnly);
                 Press(form, "SkipShowButton");
                 Press(form, "SkipShowButton");
-                Call(form, "OnTimer", 60.0, 60, form);
-                Assert.True(Get<bool>(form, "reachedTheEnd") && Get<Button>(form, "FinishedTestButton").Visible);
-                Assert.False(Get<Button>(form, "SkipShowButton").Enabled);
+                Screens.Call(form, "OnTimer", 60.0, 60, form);
+                Assert.True(Screens.Field<bool>(form, "reachedTheEnd") && Screens.Field<Button>(form, "FinishedTestButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "SkipShowButton").Enabled);
                 Assert.Contains(T("test_question_count") + ": 2\r\n", Text(form, "label1"));
                 Assert.Contains("60.0", Text(form, "label1"));
             }
@@ -408,7 +322,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void ChordsMenuChordsDifficultyHarmonicAndStaveChangeTheSelectedCount()
         {
-            Action restore = Keep(typeof(Class_Chords));
+            Action restore = KeepSettingsAndForms(typeof(Class_Chords));
             try
             {
                 SetAll(typeof(Class_Chords), "CHORDS_", true);
@@ -418,21 +332,18 @@ namespace Real_Ear_Training_PC.Tests
                 FormChordsMenu menu = new FormChordsMenu();
                 menu.Show();
                 Assert.Equal(selected(q => true), Text(menu, "SelectedqLabel"));
-                using (Modals modals = new Modals())
-                {
-                    modals.Through(menu, "ChordButton", d => { OnClick(Get<Button>(d, "Button7")); OnClick(Get<Button>(d, "Button8")); OnClick(Get<Button>(d, "Button12")); });
-                    Assert.Equal(selected(q => q.answer != 7 && q.answer != 8 && q.answer != 12), Text(menu, "SelectedqLabel"));
-                    Assert.False(Properties.Settings.Default.CHORDS_plus_SD || Properties.Settings.Default.CHORDS_plus_R1 || Properties.Settings.Default.CHORDS_minus_R2);
-                    modals.Through(menu, "DifficultyButton", d => OnClick(Get<Button>(d, "Button1")));
-                    Assert.Equal(selected(q => q.level == 1 && q.answer != 7 && q.answer != 8 && q.answer != 12), Text(menu, "SelectedqLabel"));
-                    Press(menu, "HarmonicButton");
-                    Press(menu, "EarTrainingButton");
-                    Assert.True(Class_Chords.CHORDS_TOGETHER_RECOGNITION && Class_Chords.CHORDS_AUDIO_ONLY && Properties.Settings.Default.CHORDS_AUDIO_ONLY);
-                    Assert.True(Get<CMP_FM_RoundedCheckButton>(menu, "EarTrainingButton").Checked && !Get<CMP_FM_RoundedCheckButton>(menu, "SightReadingButton").Checked);
-                    modals.Through(menu, "DifficultyButton", d => OnClick(Get<Button>(d, "Button2")));
-                    Assert.Equal(selected(q => false), Text(menu, "SelectedqLabel"));
-                    Assert.False(Get<Button>(menu, "PracticeButton").Enabled || Get<Button>(menu, "TestButton").Enabled);
-                }
+                Screens.Through<DialogChords>(() => Press(menu, "ChordButton"), d => { Screens.Click(d, "Button7"); Screens.Click(d, "Button8"); Screens.Click(d, "Button12"); });
+                Assert.Equal(selected(q => q.answer != 7 && q.answer != 8 && q.answer != 12), Text(menu, "SelectedqLabel"));
+                Assert.False(Properties.Settings.Default.CHORDS_plus_SD || Properties.Settings.Default.CHORDS_plus_R1 || Properties.Settings.Default.CHORDS_minus_R2);
+                Screens.Through<DialogDifficulty2>(() => Press(menu, "DifficultyButton"), d => Screens.Click(d, "Button1"));
+                Assert.Equal(selected(q => q.level == 1 && q.answer != 7 && q.answer != 8 && q.answer != 12), Text(menu, "SelectedqLabel"));
+                Press(menu, "HarmonicButton");
+                Press(menu, "EarTrainingButton");
+                Assert.True(Class_Chords.CHORDS_TOGETHER_RECOGNITION && Class_Chords.CHORDS_AUDIO_ONLY && Properties.Settings.Default.CHORDS_AUDIO_ONLY);
+                Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(menu, "EarTrainingButton").Checked && !Screens.Field<CMP_FM_RoundedCheckButton>(menu, "SightReadingButton").Checked);
+                Screens.Through<DialogDifficulty2>(() => Press(menu, "DifficultyButton"), d => Screens.Click(d, "Button2"));
+                Assert.Equal(selected(q => false), Text(menu, "SelectedqLabel"));
+                Assert.False(Screens.Field<Button>(menu, "PracticeButton").Enabled || Screens.Field<Button>(menu, "TestButton").Enabled);
             }
             finally
             {
@@ -443,7 +354,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void ChordsPracticePlaysTheChordTogetherOffersOnlyTheChosenChordsAndShowsTheStaveAfterAMiss()
         {
-            Action restore = Keep(typeof(Class_Chords));
+            Action restore = KeepSettingsAndForms(typeof(Class_Chords));
             try
             {
                 SetAll(typeof(Class_Chords), "CHORDS_", true);
@@ -454,31 +365,32 @@ namespace Real_Ear_Training_PC.Tests
                 FormChordsMenu menu = new FormChordsMenu();
                 menu.Show();
                 FormChords form = Opened<FormChords>(menu, "PracticeButton");
-                List<CQuestion> list = Get<List<CQuestion>>(form, "Chords");
+                List<CQuestion> list = Screens.Field<List<CQuestion>>(form, "Chords");
                 int[] off = { 7, 9, 11 };
                 Assert.Equal(Class_Chords.Questions.Count(q => q.level == 0 && !off.Contains(q.answer)), list.Count);
-                Assert.Equal(Enumerable.Range(1, 12).Select(n => !off.Contains(n)), Enumerable.Range(1, 12).Select(n => Get<Button>(form, "Button" + n).Enabled));
+                Assert.Equal(Enumerable.Range(1, 12).Select(n => !off.Contains(n)), Enumerable.Range(1, 12).Select(n => Screens.Field<Button>(form, "Button" + n).Enabled));
 
-                FM_Score.FM_Score score = Get<FM_Score.FM_Score>(form, "Score");
+                FM_Score.FM_Score score = Screens.Field<FM_Score.FM_Score>(form, "Score");
                 Assert.True(score.AudioOnly);
-                Assert.Contains("FM_ScorePlayer: play [" + string.Join(" ", Keys(list[0])) + "] tempo 160", Output(() => OnClick(score)));
-                using (Modals modals = new Modals())
+                Assert.Contains("FM_ScorePlayer: play [" + string.Join(" ", Screens.Keys(list[0])) + "] tempo 160", Screens.Output(() => Screens.Click(score)));
+                List<string> popups = new List<string>();
+                using (Screens.ClosePopups(texts: popups))
                 {
                     int right = Logged(Event(0, QuestionType.TYPE_CHORD, list[0].qno, true));
                     Press(form, "Button" + list[0].answer);
                     int wrong = Logged(Event(0, QuestionType.TYPE_CHORD, list[1].qno, false));
                     Press(form, "Button" + (list[1].answer == 1 ? 2 : 1));
-                    Assert.Equal(new[] { T("correct"), T("incorrect") }, modals.Popups);
+                    Assert.Equal(new[] { T("correct"), T("incorrect") }, popups);
                     AwaitLogged(right + 1, Event(0, QuestionType.TYPE_CHORD, list[0].qno, true));
                     AwaitLogged(wrong + 1, Event(0, QuestionType.TYPE_CHORD, list[1].qno, false));
                 }
                 // The miss shows the notes and the right answer, and waits for Next.
                 Assert.False(score.AudioOnly);
                 Assert.Equal(T("question") + " " + list[1].qno, score.QID);
-                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), Get<Button>(form, "Button" + list[1].answer).BackColor.ToArgb());
-                Assert.False(Get<Button>(form, "Button1").Enabled || Get<Button>(form, "SkipShowButton").Visible);
+                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), Screens.Field<Button>(form, "Button" + list[1].answer).BackColor.ToArgb());
+                Assert.False(Screens.Field<Button>(form, "Button1").Enabled || Screens.Field<Button>(form, "SkipShowButton").Visible);
                 Press(form, "NextButton");
-                Assert.True(score.AudioOnly && Get<Button>(form, "Button1").Enabled && !Get<Button>(form, "Button7").Enabled);
+                Assert.True(score.AudioOnly && Screens.Field<Button>(form, "Button1").Enabled && !Screens.Field<Button>(form, "Button7").Enabled);
                 Assert.Equal(T("question") + " " + list[2].qno, score.QID);
                 Assert.Equal(T("correct_answers") + " 1/2", Text(form, "CorrectLabel"));
             }
@@ -491,7 +403,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void ChordsTestRecordsEachAnswerAndEndsWithTheSummary()
         {
-            Action restore = Keep(typeof(Class_Chords));
+            Action restore = KeepSettingsAndForms(typeof(Class_Chords));
             try
             {
                 SetAll(typeof(Class_Chords), "CHORDS_", false);
@@ -501,15 +413,15 @@ namespace Real_Ear_Training_PC.Tests
                 FormChordsMenu menu = new FormChordsMenu();
                 menu.Show();
                 FormChords form = Opened<FormChords>(menu, "TestButton");
-                List<CQuestion> list = Get<List<CQuestion>>(form, "Chords");
+                List<CQuestion> list = Screens.Field<List<CQuestion>>(form, "Chords");
                 Assert.Equal(9, list.Count);
-                int before = Today(QuestionType.TYPE_CHORD);
-                using (Modals modals = new Modals())
+                int before = Screens.TodaysAnswers(QuestionType.TYPE_CHORD);
+                using (Screens.ClosePopups())
                     for (int i = 0; i < list.Count; i++)
                         Press(form, "Button" + (i % 2 == 1 ? list[i].answer % 3 + 1 : list[i].answer));
-                Assert.Equal(before + list.Count, Today(QuestionType.TYPE_CHORD));
-                Assert.True(Get<bool>(form, "reachedTheEnd") && Get<Button>(form, "FinishedTestButton").Visible);
-                Assert.False(Get<Button>(form, "Button1").Enabled);
+                Assert.Equal(before + list.Count, Screens.TodaysAnswers(QuestionType.TYPE_CHORD));
+                Assert.True(Screens.Field<bool>(form, "reachedTheEnd") && Screens.Field<Button>(form, "FinishedTestButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "Button1").Enabled);
                 Assert.Contains(T("test_question_count") + ": 9", Text(form, "label1"));
                 Assert.Contains(T("test_question_count_correct") + ": 5", Text(form, "label1"));
             }
@@ -523,7 +435,7 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void EachChordButtonAnswersForTheChordItNames()
         {
-            Action restore = Keep(typeof(Class_Chords));
+            Action restore = KeepSettingsAndForms(typeof(Class_Chords));
             try
             {
                 GlobalVars.SetLanguage("EN");
@@ -532,18 +444,19 @@ namespace Real_Ear_Training_PC.Tests
                 Class_Chords.mode = ValueMode.PRACTICE;
                 FormChords form = new FormChords();
                 form.Show();
-                List<CQuestion> list = Get<List<CQuestion>>(form, "Chords");
+                List<CQuestion> list = Screens.Field<List<CQuestion>>(form, "Chords");
                 foreach (CQuestion q in list)
                 {
-                    CMP_FM_RoundedCheckButton b = Get<CMP_FM_RoundedCheckButton>(form, "Button" + q.answer);
+                    CMP_FM_RoundedCheckButton b = Screens.Field<CMP_FM_RoundedCheckButton>(form, "Button" + q.answer);
                     Assert.Equal(ChordName(q), b.Text + " " + b.Numerator + "/" + b.Denominator);
                 }
-                using (Modals modals = new Modals())
+                List<string> popups = new List<string>();
+                using (Screens.ClosePopups(texts: popups))
                     for (int answer = 1; answer <= 12; answer++)
                     {
-                        Set(form, "currentQ", list.FindIndex(q => q.answer == answer));
+                        Screens.SetField(form, "currentQ", list.FindIndex(q => q.answer == answer));
                         Press(form, "Button" + answer);
-                        Assert.Equal(T("correct"), modals.Popups.Last());
+                        Assert.Equal(T("correct"), popups.Last());
                     }
             }
             finally
@@ -557,8 +470,8 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void TempoSliderSetsThePlayingTempoLaPlaysA4AndReportSendsTheQuestion()
         {
-            Action restoreIntervals = Keep(typeof(Class_Intervals));
-            Action restoreChords = Keep(typeof(Class_Chords));
+            Action restoreIntervals = KeepSettingsAndForms(typeof(Class_Intervals));
+            Action restoreChords = KeepSettingsAndForms(typeof(Class_Chords));
             try
             {
                 Class_Intervals.mode = Class_Chords.mode = ValueMode.PRACTICE;
@@ -569,17 +482,16 @@ namespace Real_Ear_Training_PC.Tests
                 {
                     bool chords = form is FormChords;
                     form.Show();
-                    Get<Cmp_FM_ColorSlider>(form, "TempoSeek").Value = 25;
+                    Screens.Field<Cmp_FM_ColorSlider>(form, "TempoSeek").Value = 25;
                     Assert.Equal(3000, chords ? GlobalVars.DURATION_CHORDS : GlobalVars.DURATION_INTERVALS);
                     Assert.Equal(3000, chords ? Properties.Settings.Default.DURATION_CHORDS : Properties.Settings.Default.DURATION_INTERVALS);
                     Assert.Equal(T("tempo_adjust_text") + " 3s", Text(form, "TempoLabel"));
-                    Assert.Matches("FM_ScorePlayer: play .* tempo 80", Output(() => OnClick(Get<Control>(form, "Score"))));
-                    Assert.Contains("FM_ScorePlayer: key down 48 A4", Output(() => Press(form, "PlayLaButton"), "key down 48"));
+                    Assert.Matches("FM_ScorePlayer: play .* tempo 80", Screens.Output(() => Screens.Click(form, "Score")));
+                    Assert.Contains("FM_ScorePlayer: key down 48 A4", Screens.Output(() => Press(form, "PlayLaButton"), text => text.Contains("key down 48")));
 
-                    CQuestion q = Get<List<CQuestion>>(form, chords ? "Chords" : "Intervals")[Get<int>(form, "currentQ")];
+                    CQuestion q = Screens.Field<List<CQuestion>>(form, chords ? "Chords" : "Intervals")[Screens.Field<int>(form, "currentQ")];
                     string text = "Report" + (chords ? "Chord" : "Interval") + q.qno + "x" + Environment.TickCount;
-                    using (Modals modals = new Modals())
-                        modals.Through(form, "ReportButton", d => { Get<TextBox>(d, "ReportText").Text = text; OnClick(Get<Button>(d, "SendButton")); });
+                        Screens.Through<DialogReport>(() => Press(form, "ReportButton"), d => { Screens.Field<TextBox>(d, "ReportText").Text = text; Screens.Click(d, "SendButton"); });
                     string line = Backend.WaitForLog(text).Split('\n').First(l => l.Contains(text));
                     Assert.Contains("\"qno\":\"" + q.qno + "\",\"type\":\"" + (chords ? 3 : 1) + "\"", line);
                 }

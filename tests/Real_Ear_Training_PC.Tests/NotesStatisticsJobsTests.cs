@@ -1,126 +1,17 @@
-using System.Diagnostics;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Real_Ear_Training_PC.Tests
 {
     /// <summary>
-    /// Shared steps for the notes and statistics jobs: reflection on private fields, modal dialogs
-    /// answered from a timer inside their own loop, and disposal of every form a test opened
-    /// without letting a menu open another one or end the program.
+    /// Steps of the notes jobs: the note buttons, and the notes settings set, kept and put back.
     /// </summary>
     internal static class NotesStatisticsJobs
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        public static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        public static object Call(object o, string name, params object[] args)
-        {
-            return o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
-        public static void Click(object control)
-        {
-            typeof(Control).GetMethod("OnClick", Any).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs start, which opens a modal TDialog (through GlobalVars.OverlayOn or ShowDialog);
-        /// a timer finds the dialog, hands it to answer and closes it if answer did not.
-        /// </summary>
-        public static void WithDialog<TDialog>(Action start, Action<TDialog> answer) where TDialog : Form
-        {
-            bool done = false;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 30 })
-            {
-                timer.Tick += delegate
-                {
-                    TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(d => d.Visible);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    answer(dialog);
-                    if (dialog.Visible)
-                        dialog.Close();
-                    done = true;
-                };
-                timer.Start();
-                start();
-                Stopwatch watch = Stopwatch.StartNew();
-                while (!done && watch.ElapsedMilliseconds < 10000)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-            }
-            Pump();
-            Assert.True(done, typeof(TDialog).Name + " was not shown");
-        }
-
-        /// <summary>
-        /// Closes every answer popup (GlobalVars.ShowPopup) as soon as it shows.
-        /// </summary>
-        public static System.Windows.Forms.Timer ClosePopups()
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 20 };
-            timer.Tick += delegate
-            {
-                foreach (DialogPopup popup in Application.OpenForms.OfType<DialogPopup>().Where(p => p.Visible).ToList())
-                    popup.Close();
-            };
-            timer.Start();
-            return timer;
-        }
-
-        public static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-        }
-
-        public static T Open<T>() where T : Form
-        {
-            Pump();
-            return Application.OpenForms.OfType<T>().Single();
-        }
-
-        /// <summary>
-        /// Disposes every open form: menus as if switching, exercise screens with an exitTo that
-        /// names no form, statistics with a type that reopens no menu.
-        /// </summary>
-        public static void DisposeAll()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                FieldInfo f = form.GetType().GetField("SwitchForm", Any);
-                f?.SetValue(form, true);
-                form.GetType().GetField("exitTo", Any)?.SetValue(form, "");
-                (form.GetType().GetField("timer", Any)?.GetValue(form) as Class_Timer)?.Stop();
-                if (form is FormStatistics stat)
-                    stat.type = (QuestionType)99;
-                form.Dispose();
-            }
-            Pump();
-        }
-
         public static Cmp_FM_RoundedButton NoteButton(FormNotes form, string answer)
         {
             string name = char.ToUpper(answer[0]) + answer.Substring(1).ToLower() + "Button";
-            return F<Cmp_FM_RoundedButton>(form, name);
-        }
-
-        public static int TodaysCount(QuestionType type)
-        {
-            DateTime d = DateTime.Now;
-            return GlobalVars.sql.getCount(type, d.Day, d.Month, d.Year);
+            return Screens.Field<Cmp_FM_RoundedButton>(form, name);
         }
 
         /// <summary>
@@ -160,7 +51,7 @@ namespace Real_Ear_Training_PC.Tests
             Class_Notes.mode = mode;
             FormNotes form = new FormNotes();
             form.Show();
-            Pump();
+            Screens.Pump();
             return form;
         }
     }
@@ -170,11 +61,10 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class NotesStatisticsJobsNotesTests
     {
-        private static T F<T>(object o, string name) => NotesStatisticsJobs.F<T>(o, name);
-
         [Fact]
         public void MenuChoicesSetTheCountAndATestRecordsItsAnswersAndEndsWithTheSummary()
         {
+            Form[] formsBefore = Screens.OpenForms();
             Action restore = NotesStatisticsJobs.SaveNotes();
             System.Windows.Forms.Timer popups = null;
             try
@@ -183,40 +73,40 @@ namespace Real_Ear_Training_PC.Tests
                 FormNotesMenu menu = new FormNotesMenu();
                 menu.Show();
                 string selected = GlobalVars.getTranslatedText("selected_questions") + " ";
-                Assert.Equal(selected + Class_Notes.Questions.Count, F<Label>(menu, "SelectedqLabel").Text);
+                Assert.Equal(selected + Class_Notes.Questions.Count, Screens.Field<Label>(menu, "SelectedqLabel").Text);
 
-                NotesStatisticsJobs.WithDialog<DialogNotesClef>(() => F<Button>(menu, "ClefButton").PerformClick(), d => NotesStatisticsJobs.Click(F<Button>(d, "Button2")));
+                Screens.Through<DialogNotesClef>(() => Screens.Field<Button>(menu, "ClefButton").PerformClick(), d => Screens.Click(d, "Button2"));
                 Assert.False(Class_Notes.NOTES_RECOGNITION_BASS);
-                Assert.Equal(selected + Class_Notes.Questions.Count(q => q.clef == "treble"), F<Label>(menu, "SelectedqLabel").Text);
+                Assert.Equal(selected + Class_Notes.Questions.Count(q => q.clef == "treble"), Screens.Field<Label>(menu, "SelectedqLabel").Text);
 
-                NotesStatisticsJobs.WithDialog<DialogDifficulty3>(() => F<Button>(menu, "DifficultyButton").PerformClick(), d =>
+                Screens.Through<DialogDifficulty3>(() => Screens.Field<Button>(menu, "DifficultyButton").PerformClick(), d =>
                 {
-                    NotesStatisticsJobs.Click(F<Button>(d, "Button1"));
-                    NotesStatisticsJobs.Click(F<Button>(d, "Button3"));
+                    Screens.Click(d, "Button1");
+                    Screens.Click(d, "Button3");
                 });
                 int expected = Class_Notes.Questions.Count(q => q.clef == "treble" && q.level == 2);
-                Assert.Equal(selected + expected, F<Label>(menu, "SelectedqLabel").Text);
+                Assert.Equal(selected + expected, Screens.Field<Label>(menu, "SelectedqLabel").Text);
 
-                F<Button>(menu, "EarTrainingButton").PerformClick();
+                Screens.Field<Button>(menu, "EarTrainingButton").PerformClick();
                 Assert.True(Class_Notes.NOTES_AUDIO_ONLY);
-                Assert.True(F<CMP_FM_RoundedCheckButton>(menu, "EarTrainingButton").Checked);
-                F<Button>(menu, "SightReadingButton").PerformClick();
+                Assert.True(Screens.Field<CMP_FM_RoundedCheckButton>(menu, "EarTrainingButton").Checked);
+                Screens.Field<Button>(menu, "SightReadingButton").PerformClick();
                 Assert.False(Class_Notes.NOTES_AUDIO_ONLY);
 
-                NotesStatisticsJobs.WithDialog<DialogTestDuration>(() => F<Button>(menu, "TestDurationButton").PerformClick(), d => NotesStatisticsJobs.Click(F<Button>(d, "Button4")));
+                Screens.Through<DialogTestDuration>(() => Screens.Field<Button>(menu, "TestDurationButton").PerformClick(), d => Screens.Click(d, "Button4"));
                 Assert.Equal(0, Class_Notes.NOTES_TEST_DURATION);
-                Assert.Equal(GlobalVars.getTranslatedText("test_size_text") + " " + GlobalVars.getTranslatedText("0_sec"), F<Button>(menu, "TestDurationButton").Text);
+                Assert.Equal(GlobalVars.getTranslatedText("test_size_text") + " " + GlobalVars.getTranslatedText("0_sec"), Screens.Field<Button>(menu, "TestDurationButton").Text);
 
-                int before = NotesStatisticsJobs.TodaysCount(QuestionType.TYPE_NOTE);
-                F<Button>(menu, "TestButton").PerformClick();
-                FormNotes form = NotesStatisticsJobs.Open<FormNotes>();
+                int before = Screens.TodaysAnswers(QuestionType.TYPE_NOTE);
+                Screens.Field<Button>(menu, "TestButton").PerformClick();
+                FormNotes form = Screens.OpenForm<FormNotes>();
                 Assert.Empty(Application.OpenForms.OfType<FormNotesMenu>());
-                List<CQuestion> notes = F<List<CQuestion>>(form, "Notes");
+                List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
                 Assert.Equal(expected, notes.Count);
                 Assert.All(notes, q => Assert.Equal(("treble", 2), (q.clef, q.level)));
 
                 // First right, second wrong, third skipped, the rest right.
-                popups = NotesStatisticsJobs.ClosePopups();
+                popups = Screens.ClosePopups();
                 string[] names = { "do", "re", "mi", "fa", "sol", "la", "si" };
                 for (int i = 0; i < notes.Count; i++)
                 {
@@ -224,28 +114,28 @@ namespace Real_Ear_Training_PC.Tests
                     if (i == 1)
                         NotesStatisticsJobs.NoteButton(form, names.First(n => n != answer)).PerformClick();
                     else if (i == 2)
-                        F<Button>(form, "SkipShowButton").PerformClick();
+                        Screens.Field<Button>(form, "SkipShowButton").PerformClick();
                     else
                         NotesStatisticsJobs.NoteButton(form, answer).PerformClick();
                 }
 
-                Assert.True(F<bool>(form, "reachedTheEnd"));
-                Assert.True(F<Button>(form, "FinishedTestButton").Visible);
-                Assert.False(F<Button>(form, "DoButton").Enabled);
-                Assert.Equal(before + notes.Count - 1, NotesStatisticsJobs.TodaysCount(QuestionType.TYPE_NOTE));
-                string summary = F<Label>(form, "label1").Text;
+                Assert.True(Screens.Field<bool>(form, "reachedTheEnd"));
+                Assert.True(Screens.Field<Button>(form, "FinishedTestButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "DoButton").Enabled);
+                Assert.Equal(before + notes.Count - 1, Screens.TodaysAnswers(QuestionType.TYPE_NOTE));
+                string summary = Screens.Field<Label>(form, "label1").Text;
                 Assert.StartsWith(GlobalVars.getTranslatedText("test_summary"), summary);
                 Assert.Contains(GlobalVars.getTranslatedText("test_question_count") + ": " + notes.Count + "\r\n", summary);
                 Assert.Contains(GlobalVars.getTranslatedText("test_question_count_correct") + ": " + (notes.Count - 2) + "\r\n", summary);
 
                 // Back to the menu without a question: the test is over.
-                F<Button>(form, "FinishedTestButton").PerformClick();
+                Screens.Field<Button>(form, "FinishedTestButton").PerformClick();
                 Assert.Single(Application.OpenForms.OfType<FormNotesMenu>());
             }
             finally
             {
                 popups?.Dispose();
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 restore();
             }
         }
@@ -253,41 +143,42 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void EachNoteButtonAnswersForItsNoteAndPracticeKeepsItOutOfTheAnswersTable()
         {
+            Form[] formsBefore = Screens.OpenForms();
             Action restore = NotesStatisticsJobs.SaveNotes();
-            System.Windows.Forms.Timer popups = NotesStatisticsJobs.ClosePopups();
+            System.Windows.Forms.Timer popups = Screens.ClosePopups();
             try
             {
                 NotesStatisticsJobs.SetNotes(true, true, true, true, true, false, 60);
                 FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
-                List<CQuestion> notes = F<List<CQuestion>>(form, "Notes");
-                int before = NotesStatisticsJobs.TodaysCount(QuestionType.TYPE_NOTE);
+                List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
+                int before = Screens.TodaysAnswers(QuestionType.TYPE_NOTE);
                 HashSet<string> seen = new HashSet<string>();
                 int answered = 0;
                 while (seen.Count < 7)
                 {
-                    CQuestion q = notes[F<int>(form, "currentQ")];
+                    CQuestion q = notes[Screens.Field<int>(form, "currentQ")];
                     SRQuestion sr = SpacedRepetition.getInstance.Questions.Single(s => s.qno == q.qno && s.type == QuestionType.TYPE_NOTE);
                     int n = sr.n;
                     NotesStatisticsJobs.NoteButton(form, q.answerText).PerformClick();
                     answered++;
                     seen.Add(q.answerText.ToLower());
                     Assert.Equal(n + 1, sr.n);
-                    Assert.Equal(answered, F<int>(form, "correctAnswers"));
+                    Assert.Equal(answered, Screens.Field<int>(form, "correctAnswers"));
                 }
-                Assert.Equal(GlobalVars.getTranslatedText("correct_answers") + " " + answered + "/" + answered, F<Label>(form, "CorrectLabel").Text);
+                Assert.Equal(GlobalVars.getTranslatedText("correct_answers") + " " + answered + "/" + answered, Screens.Field<Label>(form, "CorrectLabel").Text);
 
                 // A wrong answer moves on without counting and restarts that question's schedule.
                 CQuestion wrong = notes[answered];
                 string other = wrong.answerText.ToLower() == "do" ? "re" : "do";
                 NotesStatisticsJobs.NoteButton(form, other).PerformClick();
-                Assert.Equal((answered + 1, answered), (F<int>(form, "currentQ"), F<int>(form, "correctAnswers")));
+                Assert.Equal((answered + 1, answered), (Screens.Field<int>(form, "currentQ"), Screens.Field<int>(form, "correctAnswers")));
                 Assert.Equal(0, SpacedRepetition.getInstance.Questions.Single(s => s.qno == wrong.qno && s.type == QuestionType.TYPE_NOTE).n);
-                Assert.Equal(before, NotesStatisticsJobs.TodaysCount(QuestionType.TYPE_NOTE));
+                Assert.Equal(before, Screens.TodaysAnswers(QuestionType.TYPE_NOTE));
             }
             finally
             {
                 popups.Dispose();
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 restore();
             }
         }
@@ -295,40 +186,41 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void HiddenStaveShowsTheAnswerOnRequestAndWaitsForNextAfterAWrongAnswer()
         {
+            Form[] formsBefore = Screens.OpenForms();
             Action restore = NotesStatisticsJobs.SaveNotes();
-            System.Windows.Forms.Timer popups = NotesStatisticsJobs.ClosePopups();
+            System.Windows.Forms.Timer popups = Screens.ClosePopups();
             try
             {
                 NotesStatisticsJobs.SetNotes(true, false, true, false, false, true, 60);
                 FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
-                FM_Score.FM_Score score = F<FM_Score.FM_Score>(form, "Score");
-                List<CQuestion> notes = F<List<CQuestion>>(form, "Notes");
+                FM_Score.FM_Score score = Screens.Field<FM_Score.FM_Score>(form, "Score");
+                List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
                 Assert.True(score.AudioOnly);
-                Assert.Equal(GlobalVars.getTranslatedText("show_answer"), F<Button>(form, "SkipShowButton").Text);
-                F<Button>(form, "SkipShowButton").PerformClick();
+                Assert.Equal(GlobalVars.getTranslatedText("show_answer"), Screens.Field<Button>(form, "SkipShowButton").Text);
+                Screens.Field<Button>(form, "SkipShowButton").PerformClick();
                 Assert.False(score.AudioOnly);
                 Assert.True(Class_Notes.NOTES_AUDIO_ONLY);
-                Assert.Equal(0, F<int>(form, "currentQ"));
+                Assert.Equal(0, Screens.Field<int>(form, "currentQ"));
 
                 string answer = notes[0].answerText.ToLower();
                 NotesStatisticsJobs.NoteButton(form, answer == "si" ? "la" : "si").PerformClick();
-                Assert.Equal(0, F<int>(form, "currentQ"));
-                Assert.True(F<Button>(form, "NextButton").Visible);
-                Assert.False(F<Button>(form, "SkipShowButton").Visible);
+                Assert.Equal(0, Screens.Field<int>(form, "currentQ"));
+                Assert.True(Screens.Field<Button>(form, "NextButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "SkipShowButton").Visible);
                 Assert.False(NotesStatisticsJobs.NoteButton(form, answer).Enabled);
                 Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesStatisticsJobs.NoteButton(form, answer).BackColor.ToArgb());
 
-                F<Button>(form, "NextButton").PerformClick();
-                Assert.Equal((1, 0), (F<int>(form, "currentQ"), F<int>(form, "correctAnswers")));
+                Screens.Field<Button>(form, "NextButton").PerformClick();
+                Assert.Equal((1, 0), (Screens.Field<int>(form, "currentQ"), Screens.Field<int>(form, "correctAnswers")));
                 Assert.True(score.AudioOnly);
-                Assert.False(F<Button>(form, "NextButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "NextButton").Visible);
                 Assert.True(NotesStatisticsJobs.NoteButton(form, answer).Enabled);
                 Assert.Equal(GlobalVars.getTranslatedText("question") + " " + notes[1].qno, score.QID);
             }
             finally
             {
                 popups.Dispose();
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 restore();
             }
         }
@@ -336,35 +228,36 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void TimeUpEndsTheTestCountingOnlyTheAnsweredQuestions()
         {
+            Form[] formsBefore = Screens.OpenForms();
             Action restore = NotesStatisticsJobs.SaveNotes();
-            System.Windows.Forms.Timer popups = NotesStatisticsJobs.ClosePopups();
+            System.Windows.Forms.Timer popups = Screens.ClosePopups();
             try
             {
                 NotesStatisticsJobs.SetNotes(false, true, true, true, true, false, 30);
                 FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.TEST);
-                F<Class_Timer>(form, "timer").Stop();
-                Assert.Equal(GlobalVars.getTranslatedText("skip_question"), F<Button>(form, "SkipShowButton").Text);
-                List<CQuestion> notes = F<List<CQuestion>>(form, "Notes");
+                Screens.Field<Class_Timer>(form, "timer").Stop();
+                Assert.Equal(GlobalVars.getTranslatedText("skip_question"), Screens.Field<Button>(form, "SkipShowButton").Text);
+                List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
                 NotesStatisticsJobs.NoteButton(form, notes[0].answerText).PerformClick();
-                F<Button>(form, "SkipShowButton").PerformClick();
-                Assert.Equal(2, F<int>(form, "currentQ"));
+                Screens.Field<Button>(form, "SkipShowButton").PerformClick();
+                Assert.Equal(2, Screens.Field<int>(form, "currentQ"));
 
-                NotesStatisticsJobs.Call(form, "OnTimer", 31.0, 30, form);
-                Assert.True(F<bool>(form, "reachedTheEnd"));
-                Assert.True(F<Button>(form, "FinishedTestButton").Visible);
-                Assert.False(F<Button>(form, "DoButton").Enabled);
-                Label label = F<Label>(form, "label1");
-                Assert.Equal(new TableLayoutPanelCellPosition(0, 2), F<TableLayoutPanel>(form, "tableLayoutPanel1").GetPositionFromControl(label));
+                Screens.Call(form, "OnTimer", 31.0, 30, form);
+                Assert.True(Screens.Field<bool>(form, "reachedTheEnd"));
+                Assert.True(Screens.Field<Button>(form, "FinishedTestButton").Visible);
+                Assert.False(Screens.Field<Button>(form, "DoButton").Enabled);
+                Label label = Screens.Field<Label>(form, "label1");
+                Assert.Equal(new TableLayoutPanelCellPosition(0, 2), Screens.Field<TableLayoutPanel>(form, "tableLayoutPanel1").GetPositionFromControl(label));
                 string summary = label.Text;
                 Assert.Contains(GlobalVars.getTranslatedText("test_elapsed_time") + ": 31.0 ", summary);
                 Assert.Contains(GlobalVars.getTranslatedText("test_question_count") + ": 2\r\n", summary);
                 Assert.Contains(GlobalVars.getTranslatedText("test_question_count_correct") + ": 1\r\n", summary);
-                Assert.StartsWith(GlobalVars.getTranslatedText("remaining_time") + ": 0.0 ", F<Label>(form, "ProgressLabel").Text);
+                Assert.StartsWith(GlobalVars.getTranslatedText("remaining_time") + ": 0.0 ", Screens.Field<Label>(form, "ProgressLabel").Text);
             }
             finally
             {
                 popups.Dispose();
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 restore();
             }
         }
@@ -375,8 +268,6 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class NotesStatisticsJobsStatisticsTests
     {
-        private static T F<T>(object o, string name) => NotesStatisticsJobs.F<T>(o, name);
-
         private static void Insert(QuestionType type, int daysAgo, int right, int wrong)
         {
             DateTime d = DateTime.Now.AddDays(-daysAgo);
@@ -390,21 +281,22 @@ namespace Real_Ear_Training_PC.Tests
         private static List<(int, int, string)> Bars(FormStatistics form, string chart)
         {
             var list = new List<(int, int, string)>();
-            foreach (object bar in F<System.Collections.IEnumerable>(F<Cmp_FM_BarChart>(form, chart), "bars"))
-                list.Add((F<int>(bar, "Success"), F<int>(bar, "Miss"), F<string>(bar, "Label")));
+            foreach (object bar in Screens.Field<System.Collections.IEnumerable>(Screens.Field<Cmp_FM_BarChart>(form, chart), "bars"))
+                list.Add((Screens.Field<int>(bar, "Success"), Screens.Field<int>(bar, "Miss"), Screens.Field<string>(bar, "Label")));
             return list;
         }
 
         private static FormStatistics FromMenu(Form menu)
         {
             menu.Show();
-            F<Button>(menu, "StatButton").PerformClick();
-            return NotesStatisticsJobs.Open<FormStatistics>();
+            Screens.Field<Button>(menu, "StatButton").PerformClick();
+            return Screens.OpenForm<FormStatistics>();
         }
 
         [Fact]
         public void NotesStatShowsTheLastSevenDaysCorrectAndMissedAndClosingReturnsToTheMenu()
         {
+            Form[] formsBefore = Screens.OpenForms();
             try
             {
                 Insert(QuestionType.TYPE_NOTE, 3, 4, 3);
@@ -419,16 +311,16 @@ namespace Real_Ear_Training_PC.Tests
                 Assert.Equal((4, 3), (bars[3].Item1, bars[3].Item2));
                 Assert.Equal((1, 5), (bars[6].Item1, bars[6].Item2));
                 Assert.Equal((0, 0), (bars[5].Item1, bars[5].Item2));
-                Assert.False(F<Cmp_FM_BarChart>(stat, "cmp_fM_BarChart2").Visible);
+                Assert.False(Screens.Field<Cmp_FM_BarChart>(stat, "cmp_fM_BarChart2").Visible);
 
                 stat.Close();
-                NotesStatisticsJobs.Pump();
+                Screens.Pump();
                 Assert.Single(Application.OpenForms.OfType<FormNotesMenu>());
                 Assert.Empty(Application.OpenForms.OfType<FormStatistics>());
             }
             finally
             {
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 GlobalVars.sql.ExecuteNonQuery("DELETE FROM answers WHERE qno = 9000");
             }
         }
@@ -443,6 +335,7 @@ namespace Real_Ear_Training_PC.Tests
                 (() => new FormChordsMenu(), QuestionType.TYPE_CHORD, typeof(FormChordsMenu)),
                 (() => new FormScalesMenu(), QuestionType.TYPE_MODE, typeof(FormScalesMenu)),
             };
+            Form[] formsBefore = Screens.OpenForms();
             try
             {
                 Insert(QuestionType.TYPE_KEY_SIGNATURE, 2, 3, 1);
@@ -470,14 +363,14 @@ namespace Real_Ear_Training_PC.Tests
                         Assert.Equal(charts[c], (bar.Item1, bar.Item2));
                     }
                     stat.Close();
-                    NotesStatisticsJobs.Pump();
+                    Screens.Pump();
                     Assert.Equal(new[] { m.menu }, Application.OpenForms.Cast<Form>().Select(f => f.GetType()));
-                    NotesStatisticsJobs.DisposeAll();
+                    Screens.DisposeAll(formsBefore);
                 }
             }
             finally
             {
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 GlobalVars.sql.ExecuteNonQuery("DELETE FROM answers WHERE qno = 9000");
             }
         }
@@ -489,21 +382,20 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class NotesStatisticsJobsScreenTests
     {
-        private static T F<T>(object o, string name) => NotesStatisticsJobs.F<T>(o, name);
-
         [Fact]
         public void ReportSendsTheComplaintWithTheQuestionOnScreen()
         {
+            Form[] formsBefore = Screens.OpenForms();
             Action restore = NotesStatisticsJobs.SaveNotes();
             try
             {
                 NotesStatisticsJobs.SetNotes(false, true, false, true, false, false, 60);
                 FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
-                CQuestion q = F<List<CQuestion>>(form, "Notes")[0];
-                NotesStatisticsJobs.WithDialog<DialogReport>(() => F<Button>(form, "ReportButton").PerformClick(), d =>
+                CQuestion q = Screens.Field<List<CQuestion>>(form, "Notes")[0];
+                Screens.Through<DialogReport>(() => Screens.Field<Button>(form, "ReportButton").PerformClick(), d =>
                 {
-                    F<TextBox>(d, "ReportText").Text = "Notes screen, NSJ!";
-                    NotesStatisticsJobs.Click(F<Button>(d, "SendButton"));
+                    Screens.Field<TextBox>(d, "ReportText").Text = "Notes screen, NSJ!";
+                    Screens.Click(d, "SendButton");
                 });
                 string log = Backend.WaitForLog("\"complaint\":\"NotesscreenNSJ\"");
                 string line = log.Split('\n').First(l => l.Contains("NotesscreenNSJ"));
@@ -513,7 +405,7 @@ namespace Real_Ear_Training_PC.Tests
             }
             finally
             {
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 restore();
             }
         }
@@ -521,40 +413,35 @@ namespace Real_Ear_Training_PC.Tests
         [Fact]
         public void TempoSliderSetsTheNoteDurationThePlayerTempoAndTheLabelAndTheAPlays()
         {
+            Form[] formsBefore = Screens.OpenForms();
             Action restore = NotesStatisticsJobs.SaveNotes();
             int duration = GlobalVars.DURATION_NOTES;
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
             try
             {
                 NotesStatisticsJobs.SetNotes(true, false, true, false, false, false, 60);
                 GlobalVars.DURATION_NOTES = 1500;
                 FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
-                Cmp_FM_ColorSlider seek = F<Cmp_FM_ColorSlider>(form, "TempoSeek");
+                Cmp_FM_ColorSlider seek = Screens.Field<Cmp_FM_ColorSlider>(form, "TempoSeek");
                 Assert.Equal(10, seek.Value);
-                Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " " + 1.5.ToString() + "s", F<Label>(form, "TempoLabel").Text);
+                Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " " + 1.5.ToString() + "s", Screens.Field<Label>(form, "TempoLabel").Text);
                 seek.Value = 20;
                 Assert.Equal(2500, GlobalVars.DURATION_NOTES);
                 Assert.Equal(2500, Properties.Settings.Default.DURATION_NOTES);
-                Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " " + 2.5.ToString() + "s", F<Label>(form, "TempoLabel").Text);
+                Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " " + 2.5.ToString() + "s", Screens.Field<Label>(form, "TempoLabel").Text);
 
-                Console.SetOut(TextWriter.Synchronized(output));
-                NotesStatisticsJobs.Click(F<FM_Score.FM_Score>(form, "Score"));
-                F<Button>(form, "PlayLaButton").PerformClick();
-                Stopwatch watch = Stopwatch.StartNew();
-                while (!output.ToString().Contains("key up 48") && watch.ElapsedMilliseconds < 5000)
-                    Thread.Sleep(20);
-                Console.SetOut(console);
-                string text = output.ToString();
-                Assert.Contains("FM_ScorePlayer: play " + string.Concat(F<List<CQuestion>>(form, "Notes")[0].keys.Where(char.IsLetterOrDigit)) + " tempo 96", text);
+                string text = Screens.Output(() =>
+                {
+                    Screens.Click(Screens.Field<FM_Score.FM_Score>(form, "Score"));
+                    Screens.Field<Button>(form, "PlayLaButton").PerformClick();
+                }, output => output.Contains("key up 48"));
+                Assert.Contains("FM_ScorePlayer: play " + string.Concat(Screens.Field<List<CQuestion>>(form, "Notes")[0].keys.Where(char.IsLetterOrDigit)) + " tempo 96", text);
                 Assert.Contains("FM_ScorePlayer: key down 48 A4", text);
                 Assert.Contains("FM_ScorePlayer: key up 48 A4", text);
-                Assert.Equal(GlobalVars.GetKeyName("LA") + "4", F<Button>(form, "PlayLaButton").Text);
+                Assert.Equal(GlobalVars.GetKeyName("LA") + "4", Screens.Field<Button>(form, "PlayLaButton").Text);
             }
             finally
             {
-                Console.SetOut(console);
-                NotesStatisticsJobs.DisposeAll();
+                Screens.DisposeAll(formsBefore);
                 GlobalVars.DURATION_NOTES = duration;
                 GlobalVars.SaveVariables();
                 restore();

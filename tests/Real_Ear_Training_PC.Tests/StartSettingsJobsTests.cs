@@ -10,74 +10,11 @@ using Xunit;
 namespace Real_Ear_Training_PC.Tests
 {
     /// <summary>
-    /// Drives the screens as a person would: a click is raised through the button's OnClick, and
-    /// a modal dialog is answered from a timer that runs inside the dialog's own message loop.
+    /// Steps of the start and settings jobs: the language put back, and the resource update run
+    /// again.
     /// </summary>
-    internal static class StartSettingsJobsUi
+    internal static class StartSettingsJobs
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        public static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        public static void Click(object form, string button)
-        {
-            typeof(Control).GetMethod("OnClick", Any).Invoke(Field<Control>(form, button), new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs the message loop until done() holds or the time is up.
-        /// </summary>
-        public static bool Pump(Func<bool> done, int ms = 10000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return done();
-        }
-
-        public static T Open<T>() where T : Form
-        {
-            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-        }
-
-        /// <summary>
-        /// A screen that hands over to another one sets SwitchForm before closing; set here too,
-        /// so that disposing the screen opens no menu and does not end the application.
-        /// </summary>
-        public static void Dispose(Form form)
-        {
-            if (form == null || form.IsDisposed)
-                return;
-            form.GetType().GetField("SwitchForm", Any).SetValue(form, true);
-            form.Dispose();
-        }
-
-        /// <summary>
-        /// Captures standard output, where the toasts and the score player write.
-        /// </summary>
-        public static string Output(Action run, Func<string, bool> done)
-        {
-            TextWriter before = Console.Out;
-            StringWriter text = new StringWriter();
-            Console.SetOut(TextWriter.Synchronized(text));
-            try
-            {
-                run();
-                Pump(() => done(text.ToString()));
-                return text.ToString();
-            }
-            finally
-            {
-                Console.SetOut(before);
-            }
-        }
-
         /// <summary>
         /// Puts the language back as it was: -1000 (none chosen) leaves English in use.
         /// </summary>
@@ -97,47 +34,6 @@ namespace Real_Ear_Training_PC.Tests
             GlobalVars.downloadingResources_theory.Wait(10000);
             GlobalVars.downloadingResources_theory = new CountdownEvent(1);
             typeof(GlobalVars).GetMethod("DownloadResources", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-    }
-
-    /// <summary>
-    /// Answers the next dialog of type T that opens, once. An answer that fails closes the
-    /// dialog, so the test goes on, and the failure is raised at Dispose.
-    /// </summary>
-    internal sealed class StartSettingsJobsAnswer<T> : IDisposable where T : Form
-    {
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        private Exception error;
-        public int Count;
-
-        public StartSettingsJobsAnswer(Action<T> answer)
-        {
-            timer.Tick += (sender, e) =>
-            {
-                T dialog = StartSettingsJobsUi.Open<T>();
-                if (dialog == null)
-                    return;
-                timer.Stop();
-                Count++;
-                try
-                {
-                    answer(dialog);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            timer.Stop();
-            timer.Dispose();
-            if (error != null)
-                throw new InvalidOperationException("answering " + typeof(T).Name + " failed", error);
         }
     }
 
@@ -209,29 +105,29 @@ namespace Real_Ear_Training_PC.Tests
             {
                 GlobalVars.SetLanguage("EN");
                 GlobalVars.LANGUAGE = -1000;
-                using (var answer = new StartSettingsJobsAnswer<DialogLanguage>(dialog =>
+                using (var answer = new DialogAnswer<DialogLanguage>(dialog =>
                 {
-                    Assert.False(StartSettingsJobsUi.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
-                    StartSettingsJobsUi.Click(dialog, "Button2");
-                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                    Assert.False(Screens.Field<CMP_FM_RoundedCheckButton>(dialog, "Button1").Checked);
+                    Screens.Click(dialog, "Button2");
+                    Screens.Click(dialog, "CloseButton");
                 }))
                 {
                     FormSplash splash = new FormSplash();
                     splash.Show();
-                    Assert.True(StartSettingsJobsUi.Pump(() => StartSettingsJobsUi.Open<FormDefaultMenu>() != null));
-                    menu = StartSettingsJobsUi.Open<FormDefaultMenu>();
+                    Assert.True(Screens.Pump(() => Screens.ShownForm<FormDefaultMenu>() != null));
+                    menu = Screens.ShownForm<FormDefaultMenu>();
                     Assert.Equal(1, answer.Count);
                     Assert.True(splash.IsDisposed);
                 }
                 Assert.Equal(1, GlobalVars.LANGUAGE);
                 Assert.Equal(1, Settings.Default.LANGUAGE);
-                Assert.Equal("Despre", StartSettingsJobsUi.Field<Button>(menu, "AboutButton").Text);
-                Assert.Equal("Setări", StartSettingsJobsUi.Field<Button>(menu, "SettingsButton").Text);
+                Assert.Equal("Despre", Screens.Field<Button>(menu, "AboutButton").Text);
+                Assert.Equal("Setări", Screens.Field<Button>(menu, "SettingsButton").Text);
             }
             finally
             {
-                StartSettingsJobsUi.Dispose(menu);
-                StartSettingsJobsUi.RestoreLanguage(language);
+                Screens.Dispose(menu);
+                StartSettingsJobs.RestoreLanguage(language);
             }
         }
 
@@ -243,23 +139,23 @@ namespace Real_Ear_Training_PC.Tests
             try
             {
                 GlobalVars.SetLanguage("DE");
-                using (var answer = new StartSettingsJobsAnswer<DialogLanguage>(dialog => dialog.Close()))
+                using (var answer = new DialogAnswer<DialogLanguage>(dialog => dialog.Close()))
                 {
                     FormSplash splash = new FormSplash();
                     Stopwatch shown = Stopwatch.StartNew();
                     splash.Show();
-                    Assert.True(StartSettingsJobsUi.Pump(() => StartSettingsJobsUi.Open<FormDefaultMenu>() != null));
+                    Assert.True(Screens.Pump(() => Screens.ShownForm<FormDefaultMenu>() != null));
                     Assert.InRange(shown.ElapsedMilliseconds, 900, 5000);
-                    menu = StartSettingsJobsUi.Open<FormDefaultMenu>();
+                    menu = Screens.ShownForm<FormDefaultMenu>();
                     Assert.True(splash.IsDisposed);
                     Assert.Equal(0, answer.Count);
                 }
-                Assert.Equal("Über", StartSettingsJobsUi.Field<Button>(menu, "AboutButton").Text);
+                Assert.Equal("Über", Screens.Field<Button>(menu, "AboutButton").Text);
             }
             finally
             {
-                StartSettingsJobsUi.Dispose(menu);
-                StartSettingsJobsUi.RestoreLanguage(language);
+                Screens.Dispose(menu);
+                StartSettingsJobs.RestoreLanguage(language);
             }
         }
 
@@ -291,7 +187,7 @@ namespace Real_Ear_Training_PC.Tests
             {
                 GlobalVars.JINGLE_ENABLED = jingle;
                 GlobalVars.setTheme(theme);
-                StartSettingsJobsUi.RestoreLanguage(language);
+                StartSettingsJobs.RestoreLanguage(language);
             }
         }
     }
@@ -302,7 +198,7 @@ namespace Real_Ear_Training_PC.Tests
     /// </summary>
     public class StartSettingsJobsHelpTests
     {
-        private static readonly (Func<Form> open, string button, string section)[] Screens =
+        private static readonly (Func<Form> open, string button, string section)[] ScreensWithHelp =
         {
             (() => new FormDefaultMenu(), "AboutButton", "about-pc"),
             (() => new FormNotesMenu(), "HelpButton", "notes"),
@@ -328,7 +224,7 @@ namespace Real_Ear_Training_PC.Tests
         /// </summary>
         private static void WaitForTheStartsHelp()
         {
-            Assert.True(StartSettingsJobsUi.Pump(() => GlobalVars.sql.getHelpTitle("about-pc", 0) != ""));
+            Assert.True(Screens.Pump(() => GlobalVars.sql.getHelpTitle("about-pc", 0) != ""));
         }
 
         /// <summary>
@@ -340,19 +236,19 @@ namespace Real_Ear_Training_PC.Tests
             screen.Show();
             try
             {
-                using (var answer = new StartSettingsJobsAnswer<DialogAbout>(dialog =>
+                using (var answer = new DialogAnswer<DialogAbout>(dialog =>
                 {
                     shown = (dialog.TitleLabel.Text, dialog.HelpText.Text);
                     dialog.Close();
                 }))
                 {
-                    StartSettingsJobsUi.Click(screen, button);
+                    Screens.Click(screen, button);
                     Assert.Equal(1, answer.Count);
                 }
             }
             finally
             {
-                StartSettingsJobsUi.Dispose(screen);
+                Screens.Dispose(screen);
             }
             return shown;
         }
@@ -367,7 +263,7 @@ namespace Real_Ear_Training_PC.Tests
                 for (int chosen = 0; chosen < 3; chosen++)
                 {
                     GlobalVars.SetLanguage(new[] { "EN", "RO", "DE" }[chosen]);
-                    foreach (var screen in Screens)
+                    foreach (var screen in ScreensWithHelp)
                     {
                         (string title, string text) = HelpOf(screen.open(), screen.button);
                         JsonNode expected = ServerHelp(screen.section, chosen);
@@ -382,7 +278,7 @@ namespace Real_Ear_Training_PC.Tests
             }
             finally
             {
-                StartSettingsJobsUi.RestoreLanguage(language);
+                StartSettingsJobs.RestoreLanguage(language);
             }
         }
     }
@@ -413,71 +309,71 @@ namespace Real_Ear_Training_PC.Tests
                 GlobalVars.setTheme(0);
                 settings = new FormSettings();
                 settings.Show();
-                Button LanguageButton = StartSettingsJobsUi.Field<Button>(settings, "LanguageButton");
-                Button ThemeButton = StartSettingsJobsUi.Field<Button>(settings, "ThemeButton");
-                CMP_FM_RoundedCheckButton JingleButton = StartSettingsJobsUi.Field<CMP_FM_RoundedCheckButton>(settings, "JingleButton");
+                Button LanguageButton = Screens.Field<Button>(settings, "LanguageButton");
+                Button ThemeButton = Screens.Field<Button>(settings, "ThemeButton");
+                CMP_FM_RoundedCheckButton JingleButton = Screens.Field<CMP_FM_RoundedCheckButton>(settings, "JingleButton");
                 Assert.Equal("Language: English", LanguageButton.Text);
                 Assert.Equal("Theme: Dark", ThemeButton.Text);
                 Assert.Equal(GlobalVars.JINGLE_ENABLED, JingleButton.Checked);
 
                 // Each choice opens its dialog over the dark overlay; the screen follows it.
-                using (var answer = new StartSettingsJobsAnswer<DialogLanguage>(dialog =>
+                using (var answer = new DialogAnswer<DialogLanguage>(dialog =>
                 {
-                    StartSettingsJobsUi.Click(dialog, "Button3");
-                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                    Screens.Click(dialog, "Button3");
+                    Screens.Click(dialog, "CloseButton");
                 }))
                 {
-                    StartSettingsJobsUi.Click(settings, "LanguageButton");
-                    Assert.True(StartSettingsJobsUi.Pump(() => LanguageButton.Text == "Sprache: Deutsch"));
+                    Screens.Click(settings, "LanguageButton");
+                    Assert.True(Screens.Pump(() => LanguageButton.Text == "Sprache: Deutsch"));
                     Assert.Equal(1, answer.Count);
                 }
                 Assert.Equal((2, 2), (GlobalVars.LANGUAGE, Settings.Default.LANGUAGE));
-                Assert.Equal("Einstellungen", StartSettingsJobsUi.Field<Label>(settings, "TitleLabel").Text);
+                Assert.Equal("Einstellungen", Screens.Field<Label>(settings, "TitleLabel").Text);
 
-                using (var answer = new StartSettingsJobsAnswer<DialogTheme>(dialog =>
+                using (var answer = new DialogAnswer<DialogTheme>(dialog =>
                 {
-                    StartSettingsJobsUi.Click(dialog, "Button2");
-                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                    Screens.Click(dialog, "Button2");
+                    Screens.Click(dialog, "CloseButton");
                 }))
                 {
-                    StartSettingsJobsUi.Click(settings, "ThemeButton");
-                    Assert.True(StartSettingsJobsUi.Pump(() => ThemeButton.Text == "Design: Hell"));
+                    Screens.Click(settings, "ThemeButton");
+                    Assert.True(Screens.Pump(() => ThemeButton.Text == "Design: Hell"));
                 }
                 Assert.Equal((1, 1), (GlobalVars.THEME, Settings.Default.THEME));
                 Assert.Equal(Class_Theme.theme.FormBackgroundColor.ToArgb(), settings.BackColor.ToArgb());
 
-                using (var answer = new StartSettingsJobsAnswer<DialogNotation>(dialog =>
+                using (var answer = new DialogAnswer<DialogNotation>(dialog =>
                 {
-                    StartSettingsJobsUi.Click(dialog, "Button3");
-                    StartSettingsJobsUi.Click(dialog, "CloseButton");
+                    Screens.Click(dialog, "Button3");
+                    Screens.Click(dialog, "CloseButton");
                 }))
                 {
-                    StartSettingsJobsUi.Click(settings, "NotationButton");
-                    Assert.True(StartSettingsJobsUi.Pump(() => answer.Count == 1 && StartSettingsJobsUi.Open<DialogNotation>() == null));
+                    Screens.Click(settings, "NotationButton");
+                    Assert.True(Screens.Pump(() => answer.Count == 1 && Screens.ShownForm<DialogNotation>() == null));
                 }
                 Assert.Equal((2, 2), (GlobalVars.KEY_NOTATION_USE1, Settings.Default.KEY_NOTATION_USE1));
                 Assert.Equal("Si", GlobalVars.GetKeyName("SI"));
 
                 bool before = GlobalVars.JINGLE_ENABLED;
-                StartSettingsJobsUi.Click(settings, "JingleButton");
+                Screens.Click(settings, "JingleButton");
                 Assert.Equal((!before, !before, !before), (GlobalVars.JINGLE_ENABLED, Settings.Default.JINGLE_ENABLED, JingleButton.Checked));
-                StartSettingsJobsUi.Click(settings, "JingleButton");
+                Screens.Click(settings, "JingleButton");
                 Assert.Equal((before, before), (GlobalVars.JINGLE_ENABLED, Settings.Default.JINGLE_ENABLED));
 
                 // Close goes back to the main menu.
-                StartSettingsJobsUi.Click(settings, "CloseButton");
+                Screens.Click(settings, "CloseButton");
                 Assert.True(settings.IsDisposed);
-                menu = StartSettingsJobsUi.Open<FormDefaultMenu>();
+                menu = Screens.ShownForm<FormDefaultMenu>();
                 Assert.NotNull(menu);
             }
             finally
             {
-                StartSettingsJobsUi.Dispose(settings);
-                StartSettingsJobsUi.Dispose(menu);
+                Screens.Dispose(settings);
+                Screens.Dispose(menu);
                 GlobalVars.KEY_NOTATION_USE1 = notation;
                 GlobalVars.JINGLE_ENABLED = jingle;
                 GlobalVars.setTheme(theme);
-                StartSettingsJobsUi.RestoreLanguage(language);
+                StartSettingsJobs.RestoreLanguage(language);
             }
         }
 
@@ -488,17 +384,17 @@ namespace Real_Ear_Training_PC.Tests
             settings.Show();
             try
             {
-                string output = StartSettingsJobsUi.Output(() =>
+                string output = Screens.Output(() =>
                 {
-                    using (var answer = new StartSettingsJobsAnswer<DialogReport>(dialog =>
+                    using (var answer = new DialogAnswer<DialogReport>(dialog =>
                     {
-                        Assert.Equal(T("message_text"), StartSettingsJobsUi.Field<Label>(dialog, "label1").Text);
-                        StartSettingsJobsUi.Field<TextBox>(dialog, "ReportText").Text = "Hello from the settings!";
-                        StartSettingsJobsUi.Click(dialog, "SendButton");
+                        Assert.Equal(T("message_text"), Screens.Field<Label>(dialog, "label1").Text);
+                        Screens.Field<TextBox>(dialog, "ReportText").Text = "Hello from the settings!";
+                        Screens.Click(dialog, "SendButton");
                     }))
                     {
-                        StartSettingsJobsUi.Click(settings, "MessageButton");
-                        Assert.True(StartSettingsJobsUi.Pump(() => answer.Count == 1));
+                        Screens.Click(settings, "MessageButton");
+                        Assert.True(Screens.Pump(() => answer.Count == 1));
                     }
                 }, text => text.Contains("Toast: "));
                 Assert.Contains("Toast: " + T("report_send_ok"), output);
@@ -510,7 +406,7 @@ namespace Real_Ear_Training_PC.Tests
             }
             finally
             {
-                StartSettingsJobsUi.Dispose(settings);
+                Screens.Dispose(settings);
             }
         }
 
@@ -525,18 +421,18 @@ namespace Real_Ear_Training_PC.Tests
                 {
                     Backend.SetVersion("latest_build_version_ear_training_pc", server);
                     // The settings answer signals the countdown after its update check.
-                    string output = StartSettingsJobsUi.Output(StartSettingsJobsUi.DownloadResources, text => GlobalVars.downloadingResources_theory.IsSet);
+                    string output = Screens.Output(StartSettingsJobs.DownloadResources, text => GlobalVars.downloadingResources_theory.IsSet);
                     Assert.Equal(server, GlobalVars.CurrentVersion);
                     Assert.Equal(shown, output.Contains("Toast: " + T("MSG_UPDATE_AVAILABLE")));
                     FormSettings settings = new FormSettings();
                     settings.Show();
                     try
                     {
-                        Assert.Equal(shown, StartSettingsJobsUi.Field<Button>(settings, "UpdateButton").Visible);
+                        Assert.Equal(shown, Screens.Field<Button>(settings, "UpdateButton").Visible);
                     }
                     finally
                     {
-                        StartSettingsJobsUi.Dispose(settings);
+                        Screens.Dispose(settings);
                     }
                 }
             }
@@ -568,8 +464,8 @@ namespace Real_Ear_Training_PC.Tests
             Backend.SetVersion("tonalitati", newer);
             try
             {
-                StartSettingsJobsUi.DownloadResources();
-                Assert.True(StartSettingsJobsUi.Pump(() => Settings.Default.RESOURCE_VERSION_keySignatures == newer && File.Exists(saved)));
+                StartSettingsJobs.DownloadResources();
+                Assert.True(Screens.Pump(() => Settings.Default.RESOURCE_VERSION_keySignatures == newer && File.Exists(saved)));
                 Assert.Equal("FA# minor", GlobalVars.OpenJson("tonalitati.json")["questions"][1]["answer"].ToString());
                 // This run keeps the questions it loaded at its start.
                 Assert.Equal(loaded, Class_KeySignatures.Questions.Select(q => q.answerText));
