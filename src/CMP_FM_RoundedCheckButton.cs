@@ -42,6 +42,17 @@ namespace Real_Ear_Training_PC
             set { denominator = value ?? ""; Invalidate(); }
         }
 
+        protected override int FigureWidth
+        {
+            get
+            {
+                if (Numerator == "" && Denominator == "")
+                    return 0;
+                using (Font small = new Font(Font.FontFamily, Font.Size * 0.6f))
+                    return Math.Max(TextRenderer.MeasureText(Numerator, small, Size.Empty, TextFormatFlags.NoPadding).Width, TextRenderer.MeasureText(Denominator, small, Size.Empty, TextFormatFlags.NoPadding).Width);
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
@@ -64,7 +75,16 @@ namespace Real_Ear_Training_PC
                 using (Font small = new Font(Font.FontFamily, Font.Size * 0.6f))
                 using (Brush brush = new SolidBrush(ForeColor))
                 {
-                    float x = (Width + g.MeasureString(Text, Font).Width) / 2 + 2;
+                    // The figure stands right of the text, where the text's alignment ends it.
+                    int left = Padding.Left + 4;
+                    int right = Width - Padding.Right - 4 - FigureWidth;
+                    int textWidth = Math.Min(TextRenderer.MeasureText(Text, Font).Width, right - left);
+                    ContentAlignment place = TextPlace;
+                    float x = right;
+                    if (place == ContentAlignment.TopCenter || place == ContentAlignment.MiddleCenter || place == ContentAlignment.BottomCenter)
+                        x = (left + right + textWidth) / 2f;
+                    else if (place == ContentAlignment.TopLeft || place == ContentAlignment.MiddleLeft || place == ContentAlignment.BottomLeft)
+                        x = left + textWidth;
                     g.DrawString(Numerator, small, brush, x, Height / 2f - small.Height);
                     g.DrawString(Denominator, small, brush, x, Height / 2f);
                 }

@@ -27,6 +27,8 @@ namespace Real_Ear_Training_PC
             container.Add(this);
             DoubleBuffered = true;
             ResizeRedraw = true;
+            // The grid behind the chart is transparent; the form's theme colour shows through it.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
 
         /// <summary>

@@ -19,6 +19,14 @@ namespace Real_Ear_Training_PC
             get { return TextAlign; }
         }
 
+        /// <summary>
+        /// Room kept free right of the text area; the check button draws its figure there.
+        /// </summary>
+        protected virtual int FigureWidth
+        {
+            get { return 0; }
+        }
+
         private static TextFormatFlags Flags(ContentAlignment align)
         {
             TextFormatFlags flags = TextFormatFlags.WordBreak;
@@ -37,7 +45,7 @@ namespace Real_Ear_Training_PC
         {
             Graphics g = pevent.Graphics;
             g.Clear(BackColor);
-            Rectangle text = new Rectangle(Padding.Left + 4, Padding.Top + 2, Width - Padding.Horizontal - 8, Height - Padding.Vertical - 4);
+            Rectangle text = new Rectangle(Padding.Left + 4, Padding.Top + 2, Width - Padding.Horizontal - 8 - FigureWidth, Height - Padding.Vertical - 4);
             if (Image != null)
             {
                 int x = (Width - Image.Width) / 2;

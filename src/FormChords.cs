@@ -173,6 +173,8 @@ namespace Real_Ear_Training_PC
             //tempo between 0.5s to 4s
 
             TempoSeek.Value = (GlobalVars.DURATION_CHORDS - 500) / 100;
+            // The slider raises ValueChanged only for a new value, and its designer value may be this one.
+            TempoSeek_ValueChanged(TempoSeek, EventArgs.Empty);
 
         }
 

@@ -161,6 +161,8 @@ namespace Real_Ear_Training_PC
             // Inverse of the mapping in TempoSeek_ValueChanged: a duration of 1500 ms gives slider
             // value 10. The slider's range of 0 to 35 covers 500 to 4000 ms in 100 ms steps.
             TempoSeek.Value = (GlobalVars.DURATION_INTERVALS - 500) / 100;
+            // The slider raises ValueChanged only for a new value, and its designer value may be this one.
+            TempoSeek_ValueChanged(TempoSeek, EventArgs.Empty);
         }
         /// <summary>
         /// -1 means there are no questions to show.

@@ -59,7 +59,7 @@ namespace Real_Ear_Training_PC
             this.tableLayoutPanel1.Controls.Add(this.TitleLabel, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.TypeButton, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.DifficultyButton, 0, 6);
-            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 3, 0);
+            this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.SightReadingButton, 0, 10);
             this.tableLayoutPanel1.Controls.Add(this.EarTrainingButton, 1, 10);
             this.tableLayoutPanel1.Controls.Add(this.AvailableqLabel, 0, 12);

@@ -53,7 +53,7 @@ namespace Real_Ear_Training_PC
             tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             tableLayoutPanel1.Controls.Add(TitleLabel, 0, 0);
             tableLayoutPanel1.Controls.Add(DifficultyButton, 0, 2);
-            tableLayoutPanel1.Controls.Add(tableLayoutPanel2, 3, 0);
+            tableLayoutPanel1.Controls.Add(tableLayoutPanel2, 1, 0);
             tableLayoutPanel1.Controls.Add(ReverseButton, 0, 4);
             tableLayoutPanel1.Controls.Add(AvailableqLabel, 0, 6);
             tableLayoutPanel1.Controls.Add(SelectedqLabel, 0, 8);

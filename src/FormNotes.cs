@@ -98,6 +98,8 @@ namespace Real_Ear_Training_PC {
             // Inverse of the mapping in TempoSeek_ValueChanged. For example, 1500 ms gives (1500 -
             // 500) / 100 = 10, and the slider maximum of 35 gives 4000 ms.
             TempoSeek.Value = (GlobalVars.DURATION_NOTES-500)/100;
+            // The slider raises ValueChanged only for a new value, and its designer value may be this one.
+            TempoSeek_ValueChanged(TempoSeek, EventArgs.Empty);
         }
         
 

@@ -107,6 +107,8 @@ namespace Real_Ear_Training_PC
             // Inverse of the slider mapping in TempoSeek_ValueChanged. For example, 1500 ms
             // becomes slider value 10.
             TempoSeek.Value = (GlobalVars.DURATION_SCALES - 500) / 100;
+            // The slider raises ValueChanged only for a new value, and its designer value may be this one.
+            TempoSeek_ValueChanged(TempoSeek, EventArgs.Empty);
         }
 
         private void OnTimer(double elapsed, int total, Form form)

@@ -419,11 +419,12 @@ namespace Real_Ear_Training_PC.Tests
             try
             {
                 NotesStatisticsJobs.SetNotes(true, false, true, false, false, false, 60);
-                GlobalVars.DURATION_NOTES = 1500;
+                // 1000 ms is the slider's designer value, 5, which raises no ValueChanged.
+                GlobalVars.DURATION_NOTES = 1000;
                 FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
                 Cmp_FM_ColorSlider seek = Screens.Field<Cmp_FM_ColorSlider>(form, "TempoSeek");
-                Assert.Equal(10, seek.Value);
-                Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " " + 1.5.ToString() + "s", Screens.Field<Label>(form, "TempoLabel").Text);
+                Assert.Equal(5, seek.Value);
+                Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " 1s", Screens.Field<Label>(form, "TempoLabel").Text);
                 seek.Value = 20;
                 Assert.Equal(2500, GlobalVars.DURATION_NOTES);
                 Assert.Equal(2500, Properties.Settings.Default.DURATION_NOTES);

@@ -98,13 +98,17 @@ namespace Real_Ear_Training_PC.Tests
         {
             TextWriter before = Console.Out;
             StringWriter text = new StringWriter();
-            Console.SetOut(TextWriter.Synchronized(text));
+            // The synchronized writer locks itself around each write; reading under that lock keeps
+            // the player's thread from writing while the text is read.
+            TextWriter synced = TextWriter.Synchronized(text);
+            Func<string> read = () => { lock (synced) return text.ToString(); };
+            Console.SetOut(synced);
             try
             {
                 run();
                 if (done != null)
-                    Pump(() => done(text.ToString()));
-                return text.ToString();
+                    Pump(() => done(read()));
+                return read();
             }
             finally
             {

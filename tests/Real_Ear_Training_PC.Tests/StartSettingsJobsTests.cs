@@ -74,7 +74,9 @@ namespace Real_Ear_Training_PC.Tests
         private static void Start()
         {
             StringWriter output = new StringWriter();
-            Console.SetOut(TextWriter.Synchronized(output));
+            TextWriter synced = TextWriter.Synchronized(output);
+            Func<string> read = () => { lock (synced) return output.ToString(); };
+            Console.SetOut(synced);
             Dictionary<string, string> result = new Dictionary<string, string>();
             result["LANGUAGE"] = GlobalVars.LANGUAGE.ToString();
             result["THEME"] = GlobalVars.THEME.ToString();
@@ -83,9 +85,9 @@ namespace Real_Ear_Training_PC.Tests
             result["keySignatures"] = string.Join("|", Class_KeySignatures.Questions.Select(q => q.answerText));
             GlobalVars.downloadingResources_theory.Wait(10000);
             // The jingle starts on its own thread.
-            for (int i = 0; i < 20 && !output.ToString().Contains("FM_ScorePlayer: play"); i++)
+            for (int i = 0; i < 20 && !read().Contains("FM_ScorePlayer: play"); i++)
                 Thread.Sleep(100);
-            result["output"] = output.ToString();
+            result["output"] = read();
             AppDomain.CurrentDomain.SetData("result", result);
         }
     }
