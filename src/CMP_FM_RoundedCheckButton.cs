@@ -76,15 +76,14 @@ namespace Real_Ear_Training_PC
                 using (Brush brush = new SolidBrush(ForeColor))
                 {
                     // The figure stands right of the text, where the text's alignment ends it.
-                    int left = Padding.Left + 4;
-                    int right = Width - Padding.Right - 4 - FigureWidth;
-                    int textWidth = Math.Min(TextRenderer.MeasureText(Text, Font).Width, right - left);
-                    ContentAlignment place = TextPlace;
-                    float x = right;
-                    if (place == ContentAlignment.TopCenter || place == ContentAlignment.MiddleCenter || place == ContentAlignment.BottomCenter)
-                        x = (left + right + textWidth) / 2f;
-                    else if (place == ContentAlignment.TopLeft || place == ContentAlignment.MiddleLeft || place == ContentAlignment.BottomLeft)
-                        x = left + textWidth;
+                    Rectangle area = TextArea();
+                    int textWidth = Math.Min(TextRenderer.MeasureText(Text, Font).Width, area.Width);
+                    TextFormatFlags flags = Flags(TextPlace);
+                    float x = area.Right;
+                    if ((flags & TextFormatFlags.HorizontalCenter) != 0)
+                        x = area.Left + (area.Width + textWidth) / 2f;
+                    else if ((flags & TextFormatFlags.Right) == 0)
+                        x = area.Left + textWidth;
                     g.DrawString(Numerator, small, brush, x, Height / 2f - small.Height);
                     g.DrawString(Denominator, small, brush, x, Height / 2f);
                 }

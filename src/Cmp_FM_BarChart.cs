@@ -46,14 +46,6 @@ namespace Real_Ear_Training_PC
             set { Font = new Font(Font.FontFamily, value, Font.Style); Invalidate(); }
         }
 
-        /// <summary>
-        /// The number of bars added since the last Clear.
-        /// </summary>
-        internal int BarCount
-        {
-            get { return bars.Count; }
-        }
-
         public void Clear()
         {
             bars.Clear();

@@ -27,7 +27,15 @@ namespace Real_Ear_Training_PC
             get { return 0; }
         }
 
-        private static TextFormatFlags Flags(ContentAlignment align)
+        /// <summary>
+        /// Where the text is drawn: inside the padding, with FigureWidth kept free right of it.
+        /// </summary>
+        protected Rectangle TextArea()
+        {
+            return new Rectangle(Padding.Left + 4, Padding.Top + 2, Width - Padding.Horizontal - 8 - FigureWidth, Height - Padding.Vertical - 4);
+        }
+
+        protected static TextFormatFlags Flags(ContentAlignment align)
         {
             TextFormatFlags flags = TextFormatFlags.WordBreak;
             if (align == ContentAlignment.TopCenter || align == ContentAlignment.MiddleCenter || align == ContentAlignment.BottomCenter)
@@ -45,7 +53,7 @@ namespace Real_Ear_Training_PC
         {
             Graphics g = pevent.Graphics;
             g.Clear(BackColor);
-            Rectangle text = new Rectangle(Padding.Left + 4, Padding.Top + 2, Width - Padding.Horizontal - 8 - FigureWidth, Height - Padding.Vertical - 4);
+            Rectangle text = TextArea();
             if (Image != null)
             {
                 int x = (Width - Image.Width) / 2;

@@ -113,11 +113,11 @@ namespace Real_Ear_Training_PC.Tests
                 {
                     chart.Add(i, 7 - i, "Day " + i);
                 }
-                Assert.Equal(7, chart.BarCount);
+                Assert.Equal(7, Screens.Field<System.Collections.ICollection>(chart, "bars").Count);
                 chart.Clear();
-                Assert.Equal(0, chart.BarCount);
+                Assert.Equal(0, Screens.Field<System.Collections.ICollection>(chart, "bars").Count);
                 chart.Add(3, 1, "Today");
-                Assert.Equal(1, chart.BarCount);
+                Assert.Equal(1, Screens.Field<System.Collections.ICollection>(chart, "bars").Count);
             }
         }
     }
