@@ -132,7 +132,7 @@ namespace Real_Ear_Training_PC
             score.ShowPlayButton = false;
             score.Visible = true;
             score.setNotesAlign(FM_Score.FM_Align.ALIGN_CENTER_NOTES);
-            score.setFirstStaveClef(FM_ClefValue.TREBLE);
+            score.setFirstStaveClef(question.clef.ToLower().Equals("treble") ? FM_ClefValue.TREBLE : FM_ClefValue.BASS);
             score.setDistanceBetweenStaveLines(17);
             score.setCenterVertical(true);
             score.setPaddingE(20);

@@ -35,7 +35,7 @@ namespace Real_Ear_Training_PC
 
 
             // The state is checked here because CreateConnection swallows an Open failure; a
-            // closed connection makes this method throw rather than report the table as absent.
+            // closed connection reports the table as absent, and createTables then skips it.
             if (SQLconn.State == System.Data.ConnectionState.Open)
             {
                 SQLiteCommand command = new SQLiteCommand(sqlstatement, SQLconn);
@@ -49,7 +49,7 @@ namespace Real_Ear_Training_PC
                 return false;
 
             }
-            throw new ArgumentException("Data.ConnectionState must be open");
+            return false;
         }
 
         /** Trying to create a connection to the database

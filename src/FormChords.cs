@@ -485,6 +485,9 @@ namespace Real_Ear_Training_PC
 
         public void FlashAnswer()
         {
+            // The question is the one on screen when the flash starts, and the colours are set on
+            // the UI thread, but not once the answer is shown in green.
+            CQuestion question = Chords.ElementAtOrDefault(currentQ);
             (new Thread(() =>
             {
                
@@ -494,37 +497,37 @@ namespace Real_Ear_Training_PC
                 {
                     Button btn = null;
 
-                    if (Chords[currentQ].answer.Equals(1))
+                    if (question.answer.Equals(1))
                         btn = Button1;
-                    if (Chords[currentQ].answer.Equals(2))
+                    if (question.answer.Equals(2))
                         btn = Button2;
-                    if (Chords[currentQ].answer.Equals(3))
+                    if (question.answer.Equals(3))
                         btn = Button3;
-                    if (Chords[currentQ].answer.Equals(4))
+                    if (question.answer.Equals(4))
                         btn = Button4;
-                    if (Chords[currentQ].answer.Equals(5))
+                    if (question.answer.Equals(5))
                         btn = Button5;
-                    if (Chords[currentQ].answer.Equals(6))
+                    if (question.answer.Equals(6))
                         btn = Button6;
-                    if (Chords[currentQ].answer.Equals(7))
+                    if (question.answer.Equals(7))
                         btn = Button7;
-                    if (Chords[currentQ].answer.Equals(8))
+                    if (question.answer.Equals(8))
                         btn = Button8;
-                    if (Chords[currentQ].answer.Equals(9))
+                    if (question.answer.Equals(9))
                         btn = Button9;
-                    if (Chords[currentQ].answer.Equals(10))
+                    if (question.answer.Equals(10))
                         btn = Button10;
-                    if (Chords[currentQ].answer.Equals(11))
+                    if (question.answer.Equals(11))
                         btn = Button11;
-                    if (Chords[currentQ].answer.Equals(12))
+                    if (question.answer.Equals(12))
                         btn = Button12;
 
                     // Five red/normal cycles of 100 ms each make about one second of flashing.
                     for(int i = 0; i < 5; i++)
                     {
-                        btn.BackColor = Color.FromArgb(255, 99, 71); // Color.Tomato ;
+                        Invoke(new Action(() => { if (!NextButton.Visible) btn.BackColor = Color.FromArgb(255, 99, 71); })); // Color.Tomato ;
                         Thread.Sleep(100);
-                        btn.BackColor = Class_Theme.theme.ButtonBackgroundColor;
+                        Invoke(new Action(() => { if (!NextButton.Visible) btn.BackColor = Class_Theme.theme.ButtonBackgroundColor; }));
                         Thread.Sleep(100);
                     }
                 }

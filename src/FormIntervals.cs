@@ -1082,49 +1082,51 @@ namespace Real_Ear_Training_PC
         public void FlashAnswer()
         {
             // The flashing runs on its own thread so that its Sleep calls do not block the UI
-            // thread.
+            // thread. The question is the one on screen when the flash starts, and the colours are
+            // set on the UI thread, but not once the answer is shown in green.
+            CQuestion question = Intervals.ElementAtOrDefault(currentQ);
             Thread myThread = new Thread(delegate ()
             { //create a thread to happily do its work while main thread does other stuff
 
                 try
                 {
                     Button button = null;
-                    if (Intervals[currentQ].answer.Equals(1))
+                    if (question.answer.Equals(1))
                         button = Button1;
-                    if (Intervals[currentQ].answer.Equals(2))
+                    if (question.answer.Equals(2))
                         button = Button2;
-                    if (Intervals[currentQ].answer.Equals(3))
+                    if (question.answer.Equals(3))
                         button = Button3;
-                    if (Intervals[currentQ].answer.Equals(4))
+                    if (question.answer.Equals(4))
                         button = Button4;
-                    if (Intervals[currentQ].answer.Equals(5))
+                    if (question.answer.Equals(5))
                         button = Button5;
-                    if (Intervals[currentQ].answer.Equals(6))
+                    if (question.answer.Equals(6))
                         button = Button6;
-                    if (Intervals[currentQ].answer.Equals(7))
+                    if (question.answer.Equals(7))
                         button = Button7;
-                    if (Intervals[currentQ].answer.Equals(8))
+                    if (question.answer.Equals(8))
                         button = Button8;
-                    if (Intervals[currentQ].answer.Equals(9))
+                    if (question.answer.Equals(9))
                         button = Button9;
-                    if (Intervals[currentQ].answer.Equals(10))
+                    if (question.answer.Equals(10))
                         button = Button10;
-                    if (Intervals[currentQ].answer.Equals(11))
+                    if (question.answer.Equals(11))
                         button = Button11;
-                    if (Intervals[currentQ].answer.Equals(12))
+                    if (question.answer.Equals(12))
                         button = Button12;
-                    if (Intervals[currentQ].answer.Equals(13))
+                    if (question.answer.Equals(13))
                         button = Button13;
-                    if (Intervals[currentQ].answer.Equals(14))
+                    if (question.answer.Equals(14))
                         button = Button14;
 
                     // Five cycles of 100 ms on and 100 ms off take about one second and end on the
                     // theme background colour.
                     for (int i = 0; i < 5; i++)
                     {
-                        button.BackColor = Color.FromArgb(255, 99, 71);
+                        Invoke(new Action(() => { if (!NextButton.Visible) button.BackColor = Color.FromArgb(255, 99, 71); }));
                         Thread.Sleep(100);
-                        button.BackColor = Class_Theme.theme.ButtonBackgroundColor;
+                        Invoke(new Action(() => { if (!NextButton.Visible) button.BackColor = Class_Theme.theme.ButtonBackgroundColor; }));
                         Thread.Sleep(100);
                     }
                 }

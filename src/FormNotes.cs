@@ -306,35 +306,37 @@ namespace Real_Ear_Training_PC {
         public void FlashAnswer() {
             // Five cycles of 100 ms red and 100 ms theme colour take about one second. The loop
             // runs on its own thread so the sleeps do not block the UI. Any exception ends the
-            // flash silently.
+            // flash silently. The question is the one on screen when the flash starts, and the
+            // colours are set on the UI thread, but not once the answer is shown in green.
+            CQuestion question = Notes.ElementAtOrDefault(currentQ);
             new Thread(() => {
                 try {
                     Button CB = null;
-                    if (Notes[currentQ].answerText.ToLower().Equals("do")) {
+                    if (question.answerText.ToLower().Equals("do")) {
                         CB = DoButton;
                     }
-                    if (Notes[currentQ].answerText.ToLower().Equals("re")) {
+                    if (question.answerText.ToLower().Equals("re")) {
                         CB = ReButton;
                     }
-                    if (Notes[currentQ].answerText.ToLower().Equals("mi")) {
+                    if (question.answerText.ToLower().Equals("mi")) {
                         CB = MiButton;
                     }
-                    if (Notes[currentQ].answerText.ToLower().Equals("fa")) {
+                    if (question.answerText.ToLower().Equals("fa")) {
                         CB = FaButton;
                     }
-                    if (Notes[currentQ].answerText.ToLower().Equals("sol")) {
+                    if (question.answerText.ToLower().Equals("sol")) {
                         CB = SolButton;
                     }
-                    if (Notes[currentQ].answerText.ToLower().Equals("la")) {
+                    if (question.answerText.ToLower().Equals("la")) {
                         CB = LaButton;
                     }
-                    if (Notes[currentQ].answerText.ToLower().Equals("si")) {
+                    if (question.answerText.ToLower().Equals("si")) {
                         CB = SiButton;
                     }
                     for (int i = 0; i < 5; i++) {
-                        CB.BackColor = Color.FromArgb(255, 99, 71);
+                        Invoke(new Action(() => { if (!NextButton.Visible) CB.BackColor = Color.FromArgb(255, 99, 71); }));
                         Thread.Sleep(100);
-                        CB.BackColor = Class_Theme.theme.ButtonBackgroundColor;
+                        Invoke(new Action(() => { if (!NextButton.Visible) CB.BackColor = Class_Theme.theme.ButtonBackgroundColor; }));
                         Thread.Sleep(100);
                     }
                 }

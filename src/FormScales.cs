@@ -463,6 +463,9 @@ namespace Real_Ear_Training_PC
 
         public void FlashAnswer()
         {
+            // The question is the one on screen when the flash starts, and the colours are set on
+            // the UI thread, but not once the answer is shown in green.
+            CQuestion question = Scales.ElementAtOrDefault(currentQ);
             new Thread(() =>
             {
                 try
@@ -471,62 +474,62 @@ namespace Real_Ear_Training_PC
 
                     if (Class_Scales.MODES_TYPE == 1)
                     {
-                        if (Scales[currentQ].answer.Equals(1))
+                        if (question.answer.Equals(1))
                         { answer = Button1; }
 
-                        if (Scales[currentQ].answer.Equals(2))
+                        if (question.answer.Equals(2))
                         { answer = Button3; }
 
-                        if (Scales[currentQ].answer.Equals(3))
+                        if (question.answer.Equals(3))
                         { answer = Button5; }
 
-                        if (Scales[currentQ].answer.Equals(4))
+                        if (question.answer.Equals(4))
                         { answer = Button7; }
 
-                        if (Scales[currentQ].answer.Equals(5))
+                        if (question.answer.Equals(5))
                         { answer = Button2; }
 
-                        if (Scales[currentQ].answer.Equals(6))
+                        if (question.answer.Equals(6))
                         { answer = Button4; }
 
-                        if (Scales[currentQ].answer.Equals(7))
+                        if (question.answer.Equals(7))
                         { answer = Button6; }
                     }
 
                     if (Class_Scales.MODES_TYPE == 2)
                     {
-                        if (Scales[currentQ].answer.Equals(1)) { answer = Button1; }
-                        if (Scales[currentQ].answer.Equals(2)) { answer = Button2; }
+                        if (question.answer.Equals(1)) { answer = Button1; }
+                        if (question.answer.Equals(2)) { answer = Button2; }
                     }
 
                     if (Class_Scales.MODES_TYPE == 0)
                     {
-                        if (Scales[currentQ].answer.Equals(1))
+                        if (question.answer.Equals(1))
                         {
                             answer = Button1;
                         }
 
-                        if (Scales[currentQ].answer.Equals(4))
+                        if (question.answer.Equals(4))
                         {
                             answer = Button2;
                         }
 
-                        if (Scales[currentQ].answer.Equals(5))
+                        if (question.answer.Equals(5))
                         {
                             answer = Button4;
                         }
 
-                        if (Scales[currentQ].answer.Equals(6))
+                        if (question.answer.Equals(6))
                         {
                             answer = Button6;
                         }
 
-                        if (Scales[currentQ].answer.Equals(3))
+                        if (question.answer.Equals(3))
                         {
                             answer = Button3;
                         }
 
-                        if (Scales[currentQ].answer.Equals(2))
+                        if (question.answer.Equals(2))
                         {
                             answer = Button5;
                         }
@@ -535,9 +538,9 @@ namespace Real_Ear_Training_PC
                     // Código a ser executado em segundo plano
                     for (int i = 0; i < 5; i++)
                     {
-                        answer.BackColor = System.Drawing.Color.FromArgb(255, 99, 71); // vermelho
+                        Invoke(new Action(() => { if (!NextButton.Visible) answer.BackColor = System.Drawing.Color.FromArgb(255, 99, 71); })); // vermelho
                         Thread.Sleep(100);
-                        answer.BackColor = Class_Theme.theme.ButtonBackgroundColor;
+                        Invoke(new Action(() => { if (!NextButton.Visible) answer.BackColor = Class_Theme.theme.ButtonBackgroundColor; }));
                         Thread.Sleep(100);
                     }
                 }

@@ -94,9 +94,8 @@ namespace Real_Ear_Training_PC {
             JingleButton.Checked = GlobalVars.JINGLE_ENABLED;
 
 
-            // Ordinal, character-by-character comparison of at most 10 characters, not a numeric
-            // one. For example, "1.2.0" against "1.3.0" stops at '2' < '3', so the button shows.
-            if (string.Compare(Application.ProductVersion, 0, GlobalVars.CurrentVersion, 0, 10, StringComparison.Ordinal) < 0)
+            // The parts are compared as numbers: "1.9.0" against "1.10.0" shows the button.
+            if (GlobalVars.IsOlderVersion(Application.ProductVersion, GlobalVars.CurrentVersion))
             {
                 UpdateButton.Visible = true;
             }

@@ -53,8 +53,8 @@ public partial class FormStatistics : Form
         {
             cmp_fM_BarChart2.Visible = false;
             cmp_fM_BarChart3.Visible = false;
-            tableLayoutPanel1.RowStyles[0] = new RowStyle(SizeType.Percent, 50.00F);
-            tableLayoutPanel1.RowStyles[1] = new RowStyle(SizeType.Percent, 50.00F);
+            tableLayoutPanel1.RowStyles[0] = new RowStyle(SizeType.Percent, 100.00F);
+            tableLayoutPanel1.RowStyles[1] = new RowStyle(SizeType.Percent, 0.00F);
             tableLayoutPanel1.RowStyles[2] = new RowStyle(SizeType.Percent,  0.00F);
             cmp_fM_BarChart1.Description = "";
             // Clear before adding, so calling Compute again redraws the seven days rather than

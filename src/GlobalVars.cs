@@ -566,7 +566,7 @@ namespace Real_Ear_Training_PC
         }
         /// <summary>
         /// The request runs on a new thread, so the callback runs there too, not on the UI thread.
-        /// A non-OK status passes a null result.
+        /// A non-OK status, or no answer at all (code 0), passes a null result.
         /// </summary>
         public static void CallAPI(String api, JsonObject content, ApiCallback callBack)
         {
@@ -584,20 +584,34 @@ namespace Real_Ear_Training_PC
                 byte[] byteArray = Encoding.UTF8.GetBytes(data);
                 request.ContentType = "application/json; charset=utf-8";
                 request.ContentLength = byteArray.Length;
-                Stream reqStream = request.GetRequestStream();
-                reqStream.Write(byteArray, 0, byteArray.Length);
-                reqStream.Close();
-                WebResponse response = request.GetResponse();
-                HttpStatusCode code = ((HttpWebResponse)response).StatusCode;
-                if (code == HttpStatusCode.OK)
+                HttpStatusCode code = 0;
+                try
                 {
-                    Stream dataStream = response.GetResponseStream();
-                    StreamReader reader = new StreamReader(dataStream);
-                    result = JsonNode.Parse(reader.ReadToEnd()).AsObject();
-                    reader.Close();
-                    dataStream.Close();
+                    Stream reqStream = request.GetRequestStream();
+                    reqStream.Write(byteArray, 0, byteArray.Length);
+                    reqStream.Close();
+                    WebResponse response = request.GetResponse();
+                    code = ((HttpWebResponse)response).StatusCode;
+                    if (code == HttpStatusCode.OK)
+                    {
+                        Stream dataStream = response.GetResponseStream();
+                        StreamReader reader = new StreamReader(dataStream);
+                        result = JsonNode.Parse(reader.ReadToEnd()).AsObject();
+                        reader.Close();
+                        dataStream.Close();
+                    }
+                    response.Close();
                 }
-                response.Close();
+                catch (WebException e)
+                {
+                    // An error status comes as an exception that holds the response; an unreachable
+                    // server gives none and leaves the code 0.
+                    if (e.Response != null)
+                    {
+                        code = ((HttpWebResponse)e.Response).StatusCode;
+                        e.Response.Close();
+                    }
+                }
                 if (callBack != null)
                 {
                     callBack((int)code, result);
@@ -608,8 +622,26 @@ namespace Real_Ear_Training_PC
         }
         public static string CleanString(string strIn)
         {
-            // Replace invalid characters with empty strings.
-            return Regex.Replace(strIn, @"[^\w\.@-]", "");
+            // Replace invalid characters with empty strings; letters, digits, spaces and
+            // punctuation stay, so a sentence arrives as written.
+            return Regex.Replace(strIn, @"[^\w\s\p{P}]", "");
+        }
+        /// <summary>
+        /// True when version a is lower than version b. The dot-separated parts are compared in
+        /// turn as whole numbers (the longer run of digits is the higher), a missing part as 0.
+        /// </summary>
+        public static bool IsOlderVersion(string a, string b)
+        {
+            string[] x = a.Split('.'), y = b.Split('.');
+            for (int i = 0; i < Math.Max(x.Length, y.Length); i++)
+            {
+                string p = i < x.Length ? x[i] : "0", q = i < y.Length ? y[i] : "0";
+                if (p.Length != q.Length)
+                    return p.Length < q.Length;
+                if (p != q)
+                    return string.CompareOrdinal(p, q) < 0;
+            }
+            return false;
         }
         public static void RecordComplaint(int qno,int type, String complaint)
         {
@@ -746,9 +778,8 @@ namespace Real_Ear_Training_PC
                     return;
                 }
                 CurrentVersion = GetValueOrDefault(result, "latest_build_version_ear_training_pc", "1.0.0");
-                // Compares at most the first 10 characters ordinally. A local version that sorts
-                // lower than the server's raises an update toast.
-                if (string.CompareOrdinal(Application.ProductVersion, 0, CurrentVersion, 0, 10) < 0)
+                // A local version lower than the server's raises an update toast.
+                if (IsOlderVersion(Application.ProductVersion, CurrentVersion))
                 {
                     ShowMessageToUser(getTranslatedText("MSG_UPDATE_AVAILABLE"));
                 }

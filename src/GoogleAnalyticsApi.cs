@@ -17,13 +17,13 @@ namespace Real_Ear_Training_PC
 
             request.ContentLength = System.Text.Encoding.UTF8.GetByteCount(googleAnalyticsDataString);
 
-            using (var sw = new StreamWriter(request.GetRequestStream()))
-            {
-                sw.Write(googleAnalyticsDataString);
-            }
             try
             {
                 // Any failure of the request is swallowed, so tracking never reaches the caller.
+                using (var sw = new StreamWriter(request.GetRequestStream()))
+                {
+                    sw.Write(googleAnalyticsDataString);
+                }
                 var response = (HttpWebResponse)request.GetResponse();
                 response.Close();
             }

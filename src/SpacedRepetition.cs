@@ -34,8 +34,8 @@ namespace Real_Ear_Training_PC
         }
 
         /// <summary>
-        /// Orders by interval, then repetition count, then the random key; two entries with equal
-        /// keys both compare as smaller, so the order is never zero.
+        /// Orders by interval, then repetition count, then the random key; equal keys (an entry
+        /// and itself) compare as zero.
         /// </summary>
         public int CompareTo(object obj)
         {
@@ -52,7 +52,9 @@ namespace Real_Ear_Training_PC
                 return -1;
             if (rnd > other.rnd)
                 return 1;
-            return -1;
+            if (rnd < other.rnd)
+                return -1;
+            return 0;
         }
     }
 

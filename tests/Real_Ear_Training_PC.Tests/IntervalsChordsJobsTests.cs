@@ -157,6 +157,7 @@ namespace Real_Ear_Training_PC.Tests
         public void IntervalsPracticePlaysTheQuestionTogetherAndRecordsRightAndWrong()
         {
             Action restore = KeepSettingsAndForms(typeof(Class_Intervals));
+            bool check = Control.CheckForIllegalCrossThreadCalls;
             try
             {
                 SetAll(typeof(Class_Intervals), "INTERVALS_RECOGNITION", true);
@@ -178,6 +179,8 @@ namespace Real_Ear_Training_PC.Tests
                 Assert.Contains("FM_ScorePlayer: play [" + string.Join(" ", Screens.Keys(list[0])) + "] tempo 160", played);
 
                 List<string> popups = new List<string>();
+                // The wrong answer's flash of the right button must then change it from the UI thread.
+                Control.CheckForIllegalCrossThreadCalls = true;
                 using (Screens.ClosePopups(texts: popups))
                 {
                     int right = Logged(Event(0, QuestionType.TYPE_INTERVAL, list[0].qno, true));
@@ -188,12 +191,16 @@ namespace Real_Ear_Training_PC.Tests
                     AwaitLogged(right + 1, Event(0, QuestionType.TYPE_INTERVAL, list[0].qno, true));
                     AwaitLogged(wrong + 1, Event(0, QuestionType.TYPE_INTERVAL, list[1].qno, false));
                 }
+                Button flashed = Screens.Field<Button>(form, "Button" + list[1].answer);
+                Assert.True(Screens.Pump(() => flashed.BackColor.ToArgb() == System.Drawing.Color.FromArgb(255, 99, 71).ToArgb(), 1000));
+                Assert.True(Screens.Pump(() => flashed.BackColor.ToArgb() == Class_Theme.theme.ButtonBackgroundColor.ToArgb(), 2000));
                 Assert.Equal(T("progress") + " 2/" + list.Count, Text(form, "ProgressLabel"));
                 Assert.Equal(T("correct_answers") + " 1/2", Text(form, "CorrectLabel"));
                 Assert.Equal(T("question") + " " + list[2].qno, score.QID);
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = check;
                 restore();
             }
         }
@@ -424,6 +431,8 @@ namespace Real_Ear_Training_PC.Tests
                 Assert.False(Screens.Field<Button>(form, "Button1").Enabled);
                 Assert.Contains(T("test_question_count") + ": 9", Text(form, "label1"));
                 Assert.Contains(T("test_question_count_correct") + ": 5", Text(form, "label1"));
+                // Once the test is over there is no chord for Report to name.
+                Press(form, "ReportButton");
             }
             finally
             {

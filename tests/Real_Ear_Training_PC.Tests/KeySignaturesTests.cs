@@ -47,9 +47,11 @@ namespace Real_Ear_Training_PC.Tests
                 Assert.Equal("", score.AnswerText);
 
                 int before = Screens.TodaysAnswers(QuestionType.TYPE_KEY_SIGNATURE);
+                cards[2].clef = "bass";
                 Screens.Field<Button>(form, "KnewButton").PerformClick();
                 Screens.Field<Button>(form, "DidNotKnowButton").PerformClick();
                 Assert.Equal(GlobalVars.getTranslatedText("question") + " " + cards[2].qno, score.QID);
+                Assert.Equal(FM_Score.FM_ClefValue.BASS, score.getFirstStaveClef());
                 Assert.Equal(GlobalVars.getTranslatedText("progress") + " 2/" + cards.Count, Screens.Field<Label>(form, "ProgressLabel").Text);
                 Assert.Equal(GlobalVars.getTranslatedText("correct_answers") + " 1/2", Screens.Field<Label>(form, "CorrectLabel").Text);
                 // Practice answers (mode 0) are not stored in the answers table.

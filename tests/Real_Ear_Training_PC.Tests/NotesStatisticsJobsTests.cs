@@ -209,6 +209,9 @@ namespace Real_Ear_Training_PC.Tests
                 Assert.False(Screens.Field<Button>(form, "SkipShowButton").Visible);
                 Assert.False(NotesStatisticsJobs.NoteButton(form, answer).Enabled);
                 Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesStatisticsJobs.NoteButton(form, answer).BackColor.ToArgb());
+                // The right answer's flash, started with the wrong answer, ends without taking the green away.
+                Screens.Pump(() => false, 1200);
+                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesStatisticsJobs.NoteButton(form, answer).BackColor.ToArgb());
 
                 Screens.Field<Button>(form, "NextButton").PerformClick();
                 Assert.Equal((1, 0), (Screens.Field<int>(form, "currentQ"), Screens.Field<int>(form, "correctAnswers")));
@@ -397,8 +400,8 @@ namespace Real_Ear_Training_PC.Tests
                     Screens.Field<TextBox>(d, "ReportText").Text = "Notes screen, NSJ!";
                     Screens.Click(d, "SendButton");
                 });
-                string log = Backend.WaitForLog("\"complaint\":\"NotesscreenNSJ\"");
-                string line = log.Split('\n').First(l => l.Contains("NotesscreenNSJ"));
+                string log = Backend.WaitForLog("\"complaint\":\"Notes screen, NSJ!\"");
+                string line = log.Split('\n').First(l => l.Contains("Notes screen, NSJ!"));
                 Assert.StartsWith("complaint {", line);
                 Assert.Contains("\"qno\":\"" + q.qno + "\"", line);
                 Assert.Contains("\"type\":\"0\"", line);

@@ -240,8 +240,8 @@ namespace Real_Ear_Training_PC.Tests
                     Screens.Field<TextBox>(d, "ReportText").Text = "scale report " + q.qno;
                     Screens.Click(d, "SendButton");
                 });
-                string log = Backend.WaitForLog("\"complaint\":\"scalereport" + q.qno + "\"");
-                string line = log.Split('\n').Last(l => l.Contains("scalereport" + q.qno));
+                string log = Backend.WaitForLog("\"complaint\":\"scale report " + q.qno + "\"");
+                string line = log.Split('\n').Last(l => l.Contains("scale report " + q.qno));
                 Assert.Contains("\"qno\":\"" + q.qno + "\"", line);
                 Assert.Contains("\"type\":\"" + (int)QuestionType.TYPE_MODE_DIATONIC + "\"", line);
             }

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
@@ -384,30 +385,43 @@ namespace Real_Ear_Training_PC.Tests
         {
             FormSettings settings = new FormSettings();
             settings.Show();
+            Func<string, string> send = message => Screens.Output(() =>
+            {
+                using (var answer = new DialogAnswer<DialogReport>(dialog =>
+                {
+                    Assert.Equal(T("message_text"), Screens.Field<Label>(dialog, "label1").Text);
+                    Screens.Field<TextBox>(dialog, "ReportText").Text = message;
+                    Screens.Click(dialog, "SendButton");
+                }))
+                {
+                    Screens.Click(settings, "MessageButton");
+                    Assert.True(Screens.Pump(() => answer.Count == 1));
+                }
+            }, text => text.Contains("Toast: "));
+            FieldInfo api = typeof(GlobalVars).GetField("ApiUrl", BindingFlags.NonPublic | BindingFlags.Static);
+            string url = (string)api.GetValue(null), analytics = Environment.GetEnvironmentVariable("EARTRAINER_ANALYTICS_URL");
             try
             {
-                string output = Screens.Output(() =>
-                {
-                    using (var answer = new DialogAnswer<DialogReport>(dialog =>
-                    {
-                        Assert.Equal(T("message_text"), Screens.Field<Label>(dialog, "label1").Text);
-                        Screens.Field<TextBox>(dialog, "ReportText").Text = "Hello from the settings!";
-                        Screens.Click(dialog, "SendButton");
-                    }))
-                    {
-                        Screens.Click(settings, "MessageButton");
-                        Assert.True(Screens.Pump(() => answer.Count == 1));
-                    }
-                }, text => text.Contains("Toast: "));
-                Assert.Contains("Toast: " + T("report_send_ok"), output);
-                string log = Backend.WaitForLog("Hellofromthesettings");
-                string line = log.Split('\n').First(l => l.Contains("Hellofromthesettings"));
+                Assert.Contains("Toast: " + T("report_send_ok"), send("Hello from the settings!"));
+                string log = Backend.WaitForLog("\"complaint\":\"Hello from the settings!\"");
+                string line = log.Split('\n').First(l => l.Contains("Hello from the settings!"));
                 Assert.StartsWith("complaint ", line);
                 Assert.Contains("\"qno\":\"0\"", line);
                 Assert.Contains("\"type\":\"-1\"", line);
+
+                // With the server out of reach, the dialog still opens and the message is reported as not sent.
+                TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                string nowhere = "http://127.0.0.1:" + ((IPEndPoint)closed.LocalEndpoint).Port + "/";
+                closed.Stop();
+                api.SetValue(null, nowhere + "api/");
+                Environment.SetEnvironmentVariable("EARTRAINER_ANALYTICS_URL", nowhere + "collect");
+                Assert.Contains("Toast: " + T("report_send_error"), send("Not sent"));
             }
             finally
             {
+                api.SetValue(null, url);
+                Environment.SetEnvironmentVariable("EARTRAINER_ANALYTICS_URL", analytics);
                 Screens.Dispose(settings);
             }
         }
@@ -419,7 +433,7 @@ namespace Real_Ear_Training_PC.Tests
             string current = GlobalVars.CurrentVersion;
             try
             {
-                foreach ((string server, bool shown) in new[] { ("2729", true), ("2728", false), ("2727", false) })
+                foreach ((string server, bool shown) in new[] { ("2729", true), ("10000", true), ("2728", false), ("2727", false) })
                 {
                     Backend.SetVersion("latest_build_version_ear_training_pc", server);
                     // The settings answer signals the countdown after its update check.
