@@ -42,11 +42,10 @@ namespace Real_Ear_Training_PC
                 command.Parameters.AddWithValue("@name", tableName);
                 // Any row at all counts as a match; the reader is not read, only tested for rows.
                 SQLiteDataReader reader = command.ExecuteReader();
-                if (reader.HasRows)
-                {
-                    return true;
-                }
-                return false;
+                bool exists = reader.HasRows;
+                reader.Close();
+                command.Dispose();
+                return exists;
 
             }
             return false;
@@ -187,11 +186,14 @@ namespace Real_Ear_Training_PC
             try
             {
                 cmd.ExecuteNonQuery();
-                cmd.Dispose();
             }
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                cmd.Dispose();
             }
         }
 
@@ -407,10 +409,13 @@ namespace Real_Ear_Training_PC
             try
             {
                 cmd.ExecuteNonQuery();
-                cmd.Dispose();
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                cmd.Dispose();
             }
         }
 
@@ -431,11 +436,14 @@ namespace Real_Ear_Training_PC
             try
             {
                 cmd.ExecuteNonQuery();
-                cmd.Dispose();
             }
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                cmd.Dispose();
             }
         }
 
