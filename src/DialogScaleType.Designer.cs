@@ -70,7 +70,7 @@ namespace Real_Ear_Training_PC
             this.Button1.TextAlign = ContentAlignment.MiddleRight;
             this.Button1.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.Button1.UseVisualStyleBackColor = true;
-            this.Button1.Click += new EventHandler(this.TrebleButton_Click);
+            this.Button1.Click += new EventHandler(this.Button1_Click);
 
             this.Button2.AlignCenter = false;
             this.Button2.Checked = false;
@@ -89,7 +89,7 @@ namespace Real_Ear_Training_PC
             this.Button2.TextAlign = ContentAlignment.MiddleRight;
             this.Button2.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.Button2.UseVisualStyleBackColor = true;
-            this.Button2.Click += new EventHandler(this.BassButton_Click);
+            this.Button2.Click += new EventHandler(this.Button2_Click);
 
             this.CloseButton.Dock = DockStyle.Fill;
             this.CloseButton.FlatAppearance.BorderSize = 0;

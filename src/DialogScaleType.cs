@@ -63,7 +63,7 @@ namespace Real_Ear_Training_PC
                 this.Button3.Checked = true;
             }
         }
-        private void TrebleButton_Click(object sender, EventArgs e)
+        private void Button1_Click(object sender, EventArgs e)
         {
             this.MType = 0;
             this.Apply();
@@ -74,7 +74,7 @@ namespace Real_Ear_Training_PC
                 this.Callback();
             }
         }
-        private void BassButton_Click(object sender, EventArgs e)
+        private void Button2_Click(object sender, EventArgs e)
         {
             this.MType = 1;
             this.Apply();

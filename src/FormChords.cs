@@ -165,13 +165,13 @@ namespace Real_Ear_Training_PC
 
             NextButton.Visible = false;
 
-            // The next line inverts the mapping in TempoSeek_ValueChanged. Integer division drops
-            // any part below 100 ms, so 2050 ms gives slider value 15.
             Class_Theme.ApplyTrackBarSettings(TempoSeek);
             Class_Theme.ApplyProgressSettings(ProgressBar);
 
             //tempo between 0.5s to 4s
 
+            // The next line inverts the mapping in TempoSeek_ValueChanged. Integer division drops
+            // any part below 100 ms, so 2050 ms gives slider value 15.
             TempoSeek.Value = (GlobalVars.DURATION_CHORDS - 500) / 100;
             // The slider raises ValueChanged only for a new value, and its designer value may be this one.
             TempoSeek_ValueChanged(TempoSeek, EventArgs.Empty);
@@ -230,21 +230,21 @@ namespace Real_Ear_Training_PC
 
             // Each answer button is enabled only if its chord category is selected, so the twelve
             // buttons stay in the fixed order Button1 to Button12.
-            Button1.setEnabled((enable && Class_Chords.CHORDS_M_SD));
-            Button2.setEnabled((enable && Class_Chords.CHORDS_M_R1));
-            Button3.setEnabled((enable && Class_Chords.CHORDS_M_R2));
+            Button1.setEnabled(enable && Class_Chords.CHORDS_M_SD);
+            Button2.setEnabled(enable && Class_Chords.CHORDS_M_R1);
+            Button3.setEnabled(enable && Class_Chords.CHORDS_M_R2);
 
-            Button4.setEnabled((enable && Class_Chords.CHORDS_m_SD));
-            Button5.setEnabled((enable && Class_Chords.CHORDS_m_R1));
-            Button6.setEnabled((enable && Class_Chords.CHORDS_m_R2));
+            Button4.setEnabled(enable && Class_Chords.CHORDS_m_SD);
+            Button5.setEnabled(enable && Class_Chords.CHORDS_m_R1);
+            Button6.setEnabled(enable && Class_Chords.CHORDS_m_R2);
 
-            Button7.setEnabled((enable && Class_Chords.CHORDS_plus_SD));
-            Button8.setEnabled((enable && Class_Chords.CHORDS_plus_R1));
-            Button9.setEnabled((enable && Class_Chords.CHORDS_plus_R2));
+            Button7.setEnabled(enable && Class_Chords.CHORDS_plus_SD);
+            Button8.setEnabled(enable && Class_Chords.CHORDS_plus_R1);
+            Button9.setEnabled(enable && Class_Chords.CHORDS_plus_R2);
 
-            Button10.setEnabled((enable && Class_Chords.CHORDS_minus_SD));
-            Button11.setEnabled((enable && Class_Chords.CHORDS_minus_R1));
-            Button12.setEnabled((enable && Class_Chords.CHORDS_minus_R2));
+            Button10.setEnabled(enable && Class_Chords.CHORDS_minus_SD);
+            Button11.setEnabled(enable && Class_Chords.CHORDS_minus_R1);
+            Button12.setEnabled(enable && Class_Chords.CHORDS_minus_R2);
         }
 
         private void DisplaySummary()
@@ -316,11 +316,11 @@ namespace Real_Ear_Training_PC
 
             //Practice -> show progress
 
-            if (Class_Chords.mode == ValueMode.TRAINING)
+            if (Class_Chords.mode == ValueMode.PRACTICE)
                 GlobalVars.DisplayProgress(ProgressBar, ProgressLabel, CorrectLabel, currentQ, Chords.Count, correctAnswers, reachedTheEnd);
         }
 
-        private void FormIntervals_Load(object sender, EventArgs e)
+        private void FormChords_Load(object sender, EventArgs e)
         {
             // Questions are built before the test timer starts, so the clock does not run while
             // the list is prepared.
@@ -332,7 +332,7 @@ namespace Real_Ear_Training_PC
 
                 // The timer calls OnTimer from another thread. In practice mode it stays null, and
                 // every use is guarded by a TEST check.
-                timer = new Class_Timer(Class_Chords.CHORDS_TEST_DURATION, new TimerCallback(OnTimer), this);
+                timer = new Class_Timer(Class_Chords.CHORDS_TEST_DURATION, OnTimer, this);
 
                 // The initial display uses an elapsed time of 0, before the first tick.
                 GlobalVars.DisplayProgressTest(ProgressBar, ProgressLabel, CorrectLabel, 0, Class_Chords.CHORDS_TEST_DURATION, currentQ, correctAnswers, reachedTheEnd);
@@ -389,7 +389,7 @@ namespace Real_Ear_Training_PC
             // The new duration is saved on every change so it persists across sessions.
             GlobalVars.SaveVariables();
 
-            string timeString = ((float)GlobalVars.DURATION_CHORDS / 1000f).ToString();
+            string timeString = (GlobalVars.DURATION_CHORDS / 1000f).ToString();
 
             String text = GlobalVars.getTranslatedText("tempo_adjust_text") + " " + timeString + "s";
 
@@ -630,7 +630,7 @@ namespace Real_Ear_Training_PC
                 // point at a valid entry.
                 currentQ--; //The number of the question must be the same when the exercise is over.
 
-                if (Class_Chords.mode == ValueMode.TRAINING)
+                if (Class_Chords.mode == ValueMode.PRACTICE)
                 {
                     StartOver();
                     return;
@@ -651,7 +651,7 @@ namespace Real_Ear_Training_PC
             DisplayNextQuestion();
         }
 
-        private void FormIntervals_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormChords_FormClosing(object sender, FormClosingEventArgs e)
         {
             // switchForm decides the next form from exitTo and returns true to cancel the close.
             // timer is null in practice mode.
@@ -1318,8 +1318,8 @@ namespace Real_Ear_Training_PC
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "FormChords";
             this.Text = "Real Ear Training - Chords";
-            this.FormClosing += new FormClosingEventHandler(this.FormIntervals_FormClosing);
-            this.Load += new EventHandler(this.FormIntervals_Load);
+            this.FormClosing += new FormClosingEventHandler(this.FormChords_FormClosing);
+            this.Load += new EventHandler(this.FormChords_Load);
             this.Score.ResumeLayout(false);
             this.Score.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);

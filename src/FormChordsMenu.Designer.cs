@@ -283,7 +283,7 @@ namespace Real_Ear_Training_PC
             this.ChordButton.TabIndex = 13;
             this.ChordButton.Text = "Choose Chords";
             this.ChordButton.UseVisualStyleBackColor = true;
-            this.ChordButton.Click += new System.EventHandler(this.IntervalButton_Click);
+            this.ChordButton.Click += new System.EventHandler(this.ChordButton_Click);
             // 
             // HarmonicButton
             // 

@@ -189,23 +189,20 @@ namespace Real_Ear_Training_PC
         /// </summary>
         private int Count()
         {
-            int c = 0;
-            int t = 0;
+            int count = 0;
 
             for (int i = 0; i < Class_Chords.Questions.Count; i++)
             {
                 if (Class_Chords.Filter(i))
                 {
-                    c = c + 1;
+                    count = count + 1;
                 }
-
-                t = t + 1;
             }
 
             AvailableqLabel.Text = GlobalVars.getTranslatedText("available_question") + " " + Class_Chords.Questions.Count.ToString();
-            SelectedqLabel.Text = GlobalVars.getTranslatedText("selected_questions") + " " + c.ToString();
+            SelectedqLabel.Text = GlobalVars.getTranslatedText("selected_questions") + " " + count.ToString();
 
-            return c;
+            return count;
         }
 
         #endregion
@@ -243,10 +240,7 @@ namespace Real_Ear_Training_PC
         /// </summary>
         private void ChordsSelect(Form overlay)
         {
-            using (var form = new DialogChords(delegate
-            {
-                UpdateContinueButton();
-            }))
+            using (var form = new DialogChords(UpdateContinueButton))
             {
                 form.ShowDialog(overlay);
                 Class_Chords.save();
@@ -255,14 +249,14 @@ namespace Real_Ear_Training_PC
             UpdateContinueButton();
         }
 
-        private void IntervalButton_Click(object sender, EventArgs e)
+        private void ChordButton_Click(object sender, EventArgs e)
         {
             GlobalVars.OverlayOn(ChordsSelect);
         }
 
         private void DifficultySelect(Form overlay)
         {
-            using (DialogDifficulty2 form = new DialogDifficulty2(Class_Chords.CHORDS_RECOGNITION_LEVEL1, Class_Chords.CHORDS_RECOGNITION_LEVEL2, delegate { UpdateContinueButton(); }))
+            using (DialogDifficulty2 form = new DialogDifficulty2(Class_Chords.CHORDS_RECOGNITION_LEVEL1, Class_Chords.CHORDS_RECOGNITION_LEVEL2, UpdateContinueButton))
             {
                 form.ShowDialog(overlay);
                 // The dialog's Easy and Hard values are copied back however the dialog was closed.

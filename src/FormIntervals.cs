@@ -177,8 +177,7 @@ namespace Real_Ear_Training_PC
             
             Intervals.Clear();
 
-            int i;
-            for (i = 0; i < Class_Intervals.Questions.Count; i++)
+            for (int i = 0; i < Class_Intervals.Questions.Count; i++)
             {
                 if (Class_Intervals.Filter(i))
                 {
@@ -312,12 +311,12 @@ namespace Real_Ear_Training_PC
             CorrectLabel.Visible = false;
             ProgressBar.Visible = false;
 
-            string a = GlobalVars.getTranslatedText("test_summary") + ":\r\n";
+            string text = GlobalVars.getTranslatedText("test_summary") + ":\r\n";
             // One decimal place, for example 59.96 seconds shows as "60.0".
             string elapsed = elapsedTime.ToString("0.0");
-            a += GlobalVars.getTranslatedText("test_elapsed_time") + ": " + elapsed + " " + GlobalVars.getTranslatedText("seconds") + "\r\n";
-            a += GlobalVars.getTranslatedText("test_question_count") + ": " + currentQ + "\r\n";
-            a += GlobalVars.getTranslatedText("test_question_count_correct") + ": " + correctAnswers + "\r\n";
+            text += GlobalVars.getTranslatedText("test_elapsed_time") + ": " + elapsed + " " + GlobalVars.getTranslatedText("seconds") + "\r\n";
+            text += GlobalVars.getTranslatedText("test_question_count") + ": " + currentQ + "\r\n";
+            text += GlobalVars.getTranslatedText("test_question_count_correct") + ": " + correctAnswers + "\r\n";
             // DisableButtons has already hidden Score by the time the summary shows. label1 is
             // moved out of it into Score's cell, because a child of a hidden control is not shown.
             // Mono's grid keeps a cell for a hidden control, so the score, no longer used, leaves it.
@@ -325,7 +324,7 @@ namespace Real_Ear_Training_PC
             tableLayoutPanel1.Controls.Remove(Score);
             tableLayoutPanel1.Controls.Add(label1, 0, 2);
             label1.Visible = true;
-            label1.Text = a;
+            label1.Text = text;
         }
         void DisplayNextQuestion()
         {
@@ -536,7 +535,7 @@ namespace Real_Ear_Training_PC
             // 
             ReportButton.Dock = DockStyle.Fill;
             ReportButton.FlatAppearance.BorderSize = 0;
-            ReportButton.Image = (Image)AppResources.report;
+            ReportButton.Image = AppResources.report;
             ReportButton.Location = new Point(387, 3);
             ReportButton.Name = "ReportButton";
             tableLayoutPanel2.SetRowSpan(ReportButton, 2);
@@ -549,7 +548,7 @@ namespace Real_Ear_Training_PC
             // 
             BackButton.Dock = DockStyle.Fill;
             BackButton.FlatAppearance.BorderSize = 0;
-            BackButton.Image = (Image)AppResources.back;
+            BackButton.Image = AppResources.back;
             BackButton.Location = new Point(440, 3);
             BackButton.Name = "BackButton";
             tableLayoutPanel2.SetRowSpan(BackButton, 2);
@@ -562,7 +561,7 @@ namespace Real_Ear_Training_PC
             // 
             HomeButton.Dock = DockStyle.Fill;
             HomeButton.FlatAppearance.BorderSize = 0;
-            HomeButton.Image = (Image)AppResources.home;
+            HomeButton.Image = AppResources.home;
             HomeButton.Location = new Point(493, 3);
             HomeButton.Name = "HomeButton";
             tableLayoutPanel2.SetRowSpan(HomeButton, 2);

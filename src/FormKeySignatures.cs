@@ -147,7 +147,7 @@ namespace Real_Ear_Training_PC {
             }
 
             // In test mode, progress is drawn by OnTimer instead.
-            if (Class_KeySignatures.mode == ValueMode.NORMAL) {
+            if (Class_KeySignatures.mode == ValueMode.PRACTICE) {
                 GlobalVars.DisplayProgress(ProgressKeySignatures, ProgressLabel, CorrectLabel, currentQ, KeySignatures.Count, correctAnswers, reachedTheEnd);
             }
         }
@@ -216,7 +216,7 @@ namespace Real_Ear_Training_PC {
             // Stepping back keeps currentQ a valid index for DisplayNextCard and Report.
             if (currentQ >= KeySignatures.Count) {
                 currentQ--;
-                if (Class_KeySignatures.mode == ValueMode.NORMAL) {
+                if (Class_KeySignatures.mode == ValueMode.PRACTICE) {
                     StartOver();
                     return;
                 }

@@ -25,9 +25,9 @@ namespace Real_Ear_Training_PC
 
             if (!SwitchForm)
             {
-                var intervalMenu = new FormDefaultMenu();
+                var defaultMenu = new FormDefaultMenu();
 
-                intervalMenu.Show();
+                defaultMenu.Show();
             }
         }
 

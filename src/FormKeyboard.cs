@@ -6,7 +6,7 @@ namespace Real_Ear_Training_PC;
 
 public class FormKeyboard : Form
 {
-    private IContainer? components = null;
+    private IContainer components = null;
 
     private TableLayoutPanel tableLayoutPanel1;
     private TableLayoutPanel tableLayoutPanel2;

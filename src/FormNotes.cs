@@ -29,7 +29,7 @@ namespace Real_Ear_Training_PC {
                 // means a tick that arrives after the form's handle is gone has no effect.
                 Invoke(new Action(() => {
                     elapsedTime = elapsed;
-                    Real_Ear_Training_PC.GlobalVars.DisplayProgressTest(ProgressNotes, ProgressLabel, CorrectLabel, elapsed, total, currentQ, correctAnswers, reachedTheEnd);
+                    GlobalVars.DisplayProgressTest(ProgressNotes, ProgressLabel, CorrectLabel, elapsed, total, currentQ, correctAnswers, reachedTheEnd);
                     // A total of zero or less means there is no time limit. timeOut tells
                     // DisplayNextNote not to advance currentQ, because the question on screen was
                     // never answered.
@@ -192,7 +192,7 @@ namespace Real_Ear_Training_PC {
             }
 
             // In test mode, progress is drawn by OnTimer instead.
-            if (Class_Notes.mode == ValueMode.NORMAL) {
+            if (Class_Notes.mode == ValueMode.PRACTICE) {
                 GlobalVars.DisplayProgress(ProgressNotes, ProgressLabel, CorrectLabel, currentQ, Notes.Count, correctAnswers, reachedTheEnd);
             }
 
@@ -415,7 +415,7 @@ namespace Real_Ear_Training_PC {
             // Stepping back keeps currentQ a valid index for DisplayNextNote and Report.
             if (currentQ >= Notes.Count) {
                 currentQ--;
-                if (Class_Notes.mode == ValueMode.NORMAL) {
+                if (Class_Notes.mode == ValueMode.PRACTICE) {
                     StartOver();
                     return;
                 }

@@ -528,8 +528,8 @@ namespace Real_Ear_Training_PC
             Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             Name = "FormScales";
             Text = "Real Ear Training - Scales / Modes";
-            FormClosing += FormIntervals_FormClosing;
-            Load += FormIntervals_Load;
+            FormClosing += FormScales_FormClosing;
+            Load += FormScales_Load;
             Score.ResumeLayout(false);
             Score.PerformLayout();
             tableLayoutPanel1.ResumeLayout(false);

@@ -286,13 +286,13 @@ namespace Real_Ear_Training_PC
 
             // In practice, progress is by question count. In a test, OnTimer drives the progress
             // display.
-            if (Class_Scales.mode == ValueMode.NORMAL)
+            if (Class_Scales.mode == ValueMode.PRACTICE)
             {
                 GlobalVars.DisplayProgress(ProgressBar, ProgressLabel, CorrectLabel, currentQ, Scales.Count, correctAnswers, reachedTheEnd);
             }
         }
 
-        private void FormIntervals_Load(object sender, EventArgs e)
+        private void FormScales_Load(object sender, EventArgs e)
         {
             FilterQuestions();
             if (Class_Scales.mode == ValueMode.TEST)
@@ -632,9 +632,9 @@ namespace Real_Ear_Training_PC
             {
                 // Step back so currentQ stays a valid index for DisplayNextQuestion. In a test,
                 // DisplayNextQuestion then adds one again to turn it into a count. In any mode
-                // other than NORMAL or TEST, the form just stays on the last question.
+                // other than PRACTICE or TEST, the form just stays on the last question.
                 currentQ--;
-                if (Class_Scales.mode == ValueMode.NORMAL)
+                if (Class_Scales.mode == ValueMode.PRACTICE)
                 {
                     StartOver();
                     return;
@@ -653,7 +653,7 @@ namespace Real_Ear_Training_PC
             DisplayNextQuestion();
         }
 
-        private void FormIntervals_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormScales_FormClosing(object sender, FormClosingEventArgs e)
         {
             // exitTo is set by the Home and Back buttons before Close. switchForm decides whether
             // closing is cancelled.

@@ -165,12 +165,10 @@ namespace Real_Ear_Training_PC
         private int Count()
         {
             var nb = 0;
-            var counter = 0;
 
             for (var index = 0; index < Class_Scales.Questions.Count; index++)
             {
                 if (Class_Scales.Filter(index)) nb++;
-                counter++;
             }
 
             AvailableqLabel.Text = GlobalVars.getTranslatedText("available_question") + " " + Class_Scales.Questions.Count;
@@ -224,7 +222,7 @@ namespace Real_Ear_Training_PC
             UpdateContinueButton();
         }
 
-        private void IntervalButton_Click(object sender, EventArgs e)
+        private void ScaleButton_Click(object sender, EventArgs e)
         {
             GlobalVars.OverlayOn(ScaleSelect);
         }
@@ -527,7 +525,7 @@ namespace Real_Ear_Training_PC
             this.ScaleButton.TabIndex = 13;
             this.ScaleButton.Text = "Choose Scales/Modes";
             this.ScaleButton.UseVisualStyleBackColor = true;
-            this.ScaleButton.Click += new System.EventHandler(this.IntervalButton_Click);
+            this.ScaleButton.Click += new System.EventHandler(this.ScaleButton_Click);
             // 
             // StatButton
             // 

@@ -73,7 +73,7 @@ namespace Real_Ear_Training_PC
 
         public static string getTranslatedText(string text)
         {
-            string translated_text = (string)Language.GetString(text);
+            string translated_text = Language.GetString(text);
             if (translated_text == null)
             {
                 return text;
@@ -331,7 +331,7 @@ namespace Real_Ear_Training_PC
             // Converts the per-type setting into a value for the score player: 4000 / t * 60,
             // rounded. For example, t = 120 gives 2000. A question type not listed below leaves t
             // at 0.
-            return (int)Math.Round((4000f / (float)t) * 60f);
+            return (int)Math.Round((4000f / t) * 60f);
         }
         public static String GetKeyName(String Key)
         {
@@ -512,7 +512,7 @@ namespace Real_Ear_Training_PC
         /// The form type is found by simple name across all loaded assemblies, and the first match
         /// wins.
         /// </summary>
-        public static bool switchForm(Form s, String c, ValueMode mode, bool reachedTheEnd, Class_Timer timer)
+        public static bool switchForm(Form currentForm, String formName, ValueMode mode, bool reachedTheEnd, Class_Timer timer)
         {
             //Dictates the app to shift to the next form, taking into account the current mode. If the form name is faulty returns true, and false if the current form has changed.
             Type form = AppDomain
@@ -520,16 +520,16 @@ namespace Real_Ear_Training_PC
         .GetAssemblies()
         .SelectMany(assembly => assembly.GetTypes())
         .Select(t => new { assembly = t.Assembly, t })
-        .Where(a => a.t.Name == c)
+        .Where(a => a.t.Name == formName)
         .Select(a => a.t)
         .FirstOrDefault();
             if (form == null)
             {
                 return true;
             }
-            // Learn and audit modes, or a finished test, switch forms without asking. A running
-            // test asks for confirmation and stops its timer first.
-            if (mode == ValueMode.LEARN || mode == ValueMode.AUDIT || reachedTheEnd)
+            // Practice, or a finished test, switches forms without asking. A running test asks
+            // for confirmation and stops its timer first.
+            if (mode == ValueMode.PRACTICE || reachedTheEnd)
             {
                 scorePlayer.StopPlaying();
                 ((Form)Activator.CreateInstance(form)).Show();
@@ -719,8 +719,8 @@ namespace Real_Ear_Training_PC
 			{
                 // The manufacturer and product name are sent as the device model with each event.
                 EasClientDeviceInformation deviceInfo = new EasClientDeviceInformation();
-                String pattern = deviceInfo.SystemProductName;
-                String device = deviceInfo.SystemManufacturer+" - "+pattern;
+                String productName = deviceInfo.SystemProductName;
+                String device = deviceInfo.SystemManufacturer+" - "+productName;
 				JsonObject content = new JsonObject();
 				content.Add("ID", DeviceID);
 				content.Add("event", Event);
@@ -741,20 +741,20 @@ namespace Real_Ear_Training_PC
         {
             new ToastContentBuilder().AddText(message).Show();
         }
-        public static String GetValueOrDefault(JsonObject obj, String value, String Default)
+        public static String GetValueOrDefault(JsonObject obj, String key, String Default)
         {
             String res = Default;
-            if (obj.ContainsKey(value))
+            if (obj.ContainsKey(key))
             {
                 // The node's ToString text is returned, not a typed value.
-                res = obj[value].ToString();
+                res = obj[key].ToString();
             }
             return res;
         }
-        private static String OpenFileFromInternet(String filename)
+        private static String OpenFileFromInternet(String url)
         {
             using (WebClient wc = new WebClient())
-                return wc.DownloadString(filename);
+                return wc.DownloadString(url);
         }
         private static void SaveToStorage(String filename, String content)
         {

@@ -79,12 +79,12 @@ namespace Real_Ear_Training_PC
         protected SpacedRepetition() { }
 
         private static SpacedRepetition mInstance = null;
-        private static readonly object l = new object();
+        private static readonly object instanceLock = new object();
         public static SpacedRepetition getInstance
         {
             get
             {
-                lock (l)
+                lock (instanceLock)
                 {
                     // LoadQuestions runs after mInstance is set, so it can reach the instance
                     // through getInstance on the same thread without recursing.
