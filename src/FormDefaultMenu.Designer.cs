@@ -20,7 +20,7 @@ namespace Real_Ear_Training_PC
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Required method for Designer support - do not modify this method only with the code editor.
+        /// Required method for Designer support - do not modify the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent()
         {

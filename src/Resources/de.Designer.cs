@@ -1,7 +1,6 @@
 //------------------------------------------------------------------------------
-// Written by hand in the shape of a Visual Studio strongly typed resource class.
-// Only the ResourceManager member is kept: the texts are looked up
-// by key through GlobalVars.getTranslatedText, so there are no per-key properties.
+// The strongly typed resource class for the texts. It has only the ResourceManager member: the
+// texts are looked up by key through GlobalVars.getTranslatedText.
 // The resources come from Resources/de.resx, embedded as
 // Real_Ear_Training_PC.Resources.de.resources.
 //------------------------------------------------------------------------------
