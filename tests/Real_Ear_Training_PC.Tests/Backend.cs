@@ -6,7 +6,7 @@ using Xunit;
 namespace Real_Ear_Training_PC.Tests
 {
     /// <summary>
-    /// The backend stand-in that .ci/run starts: its data folder and log file.
+    /// The backend stand-in that tests/run.sh starts: its data folder and log file.
     /// </summary>
     public static class Backend
     {

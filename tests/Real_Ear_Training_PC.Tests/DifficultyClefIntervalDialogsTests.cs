@@ -6,7 +6,7 @@ namespace Real_Ear_Training_PC.Tests
     /// The difficulty, clef and interval dialogs, never shown: a click is raised through the
     /// button's OnClick, which runs the handler the designer wired to it.
     /// </summary>
-    public class DialogsATests
+    public class DifficultyClefIntervalDialogsTests
     {
         [Fact]
         public void Difficulty2TogglesEasyAndHardAndCallsBack()

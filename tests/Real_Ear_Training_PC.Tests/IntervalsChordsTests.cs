@@ -5,12 +5,12 @@ using Xunit;
 namespace Real_Ear_Training_PC.Tests
 {
     /// <summary>
-    /// Jobs 6 and 7: the interval and chord menus and screens, driven through their own buttons.
+    /// The interval and chord menus and screens, driven through their own buttons.
     /// Dialogs the screens open modally (the settings dialogs, the answer popup, the report) are
     /// handled from a timer inside their modal loop. Each test puts back the settings it changes
     /// and disposes every form it opened.
     /// </summary>
-    public class IntervalsChordsJobsTests
+    public class IntervalsChordsTests
     {
         private static void Press(Form form, string button) => Screens.Field<Button>(form, button).PerformClick();
         private static string Text(Form form, string control) => Screens.Field<Control>(form, control).Text;
@@ -102,7 +102,7 @@ namespace Real_Ear_Training_PC.Tests
             return quality + " " + new[] { "5/3", "6/3", "6/4" }[inversion];
         }
 
-        // ---------------------------------------------------------------- job 6: intervals
+        // ---------------------------------------------------------------- intervals
 
         [Fact]
         public void IntervalsMenuTypeDifficultyIntervalsHarmonicAndStaveChangeTheSelectedCount()
@@ -324,7 +324,7 @@ namespace Real_Ear_Training_PC.Tests
             }
         }
 
-        // ---------------------------------------------------------------- job 7: chords
+        // ---------------------------------------------------------------- chords
 
         [Fact]
         public void ChordsMenuChordsDifficultyHarmonicAndStaveChangeTheSelectedCount()
@@ -474,7 +474,7 @@ namespace Real_Ear_Training_PC.Tests
             }
         }
 
-        // ---------------------------------------------------------------- both: tempo, LA4, report
+        // ---------------------------------------------------------------- tempo, LA4, report
 
         [Fact]
         public void TempoSliderSetsThePlayingTempoLaPlaysA4AndReportSendsTheQuestion()

@@ -4,9 +4,9 @@ using Xunit;
 namespace Real_Ear_Training_PC.Tests
 {
     /// <summary>
-    /// Steps of the notes jobs: the note buttons, and the notes settings set, kept and put back.
+    /// Steps of the notes tests: the note buttons, and the notes settings set, kept and put back.
     /// </summary>
-    internal static class NotesStatisticsJobs
+    internal static class NotesSteps
     {
         public static Cmp_FM_RoundedButton NoteButton(FormNotes form, string answer)
         {
@@ -57,19 +57,19 @@ namespace Real_Ear_Training_PC.Tests
     }
 
     /// <summary>
-    /// Job 4: the notes menu's choices, then practice and test on the notes screen.
+    /// The notes menu's choices, then practice and test on the notes screen.
     /// </summary>
-    public class NotesStatisticsJobsNotesTests
+    public class NotesTests
     {
         [Fact]
         public void MenuChoicesSetTheCountAndATestRecordsItsAnswersAndEndsWithTheSummary()
         {
             Form[] formsBefore = Screens.OpenForms();
-            Action restore = NotesStatisticsJobs.SaveNotes();
+            Action restore = NotesSteps.SaveNotes();
             System.Windows.Forms.Timer popups = null;
             try
             {
-                NotesStatisticsJobs.SetNotes(true, true, true, true, true, false, 60);
+                NotesSteps.SetNotes(true, true, true, true, true, false, 60);
                 FormNotesMenu menu = new FormNotesMenu();
                 menu.Show();
                 string selected = GlobalVars.getTranslatedText("selected_questions") + " ";
@@ -112,11 +112,11 @@ namespace Real_Ear_Training_PC.Tests
                 {
                     string answer = notes[i].answerText.ToLower();
                     if (i == 1)
-                        NotesStatisticsJobs.NoteButton(form, names.First(n => n != answer)).PerformClick();
+                        NotesSteps.NoteButton(form, names.First(n => n != answer)).PerformClick();
                     else if (i == 2)
                         Screens.Field<Button>(form, "SkipShowButton").PerformClick();
                     else
-                        NotesStatisticsJobs.NoteButton(form, answer).PerformClick();
+                        NotesSteps.NoteButton(form, answer).PerformClick();
                 }
 
                 Assert.True(Screens.Field<bool>(form, "reachedTheEnd"));
@@ -144,12 +144,12 @@ namespace Real_Ear_Training_PC.Tests
         public void EachNoteButtonAnswersForItsNoteAndPracticeKeepsItOutOfTheAnswersTable()
         {
             Form[] formsBefore = Screens.OpenForms();
-            Action restore = NotesStatisticsJobs.SaveNotes();
+            Action restore = NotesSteps.SaveNotes();
             System.Windows.Forms.Timer popups = Screens.ClosePopups();
             try
             {
-                NotesStatisticsJobs.SetNotes(true, true, true, true, true, false, 60);
-                FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
+                NotesSteps.SetNotes(true, true, true, true, true, false, 60);
+                FormNotes form = NotesSteps.OpenNotes(ValueMode.PRACTICE);
                 List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
                 int before = Screens.TodaysAnswers(QuestionType.TYPE_NOTE);
                 HashSet<string> seen = new HashSet<string>();
@@ -159,7 +159,7 @@ namespace Real_Ear_Training_PC.Tests
                     CQuestion q = notes[Screens.Field<int>(form, "currentQ")];
                     SRQuestion sr = SpacedRepetition.getInstance.Questions.Single(s => s.qno == q.qno && s.type == QuestionType.TYPE_NOTE);
                     int n = sr.n;
-                    NotesStatisticsJobs.NoteButton(form, q.answerText).PerformClick();
+                    NotesSteps.NoteButton(form, q.answerText).PerformClick();
                     answered++;
                     seen.Add(q.answerText.ToLower());
                     Assert.Equal(n + 1, sr.n);
@@ -170,7 +170,7 @@ namespace Real_Ear_Training_PC.Tests
                 // A wrong answer moves on without counting and restarts that question's schedule.
                 CQuestion wrong = notes[answered];
                 string other = wrong.answerText.ToLower() == "do" ? "re" : "do";
-                NotesStatisticsJobs.NoteButton(form, other).PerformClick();
+                NotesSteps.NoteButton(form, other).PerformClick();
                 Assert.Equal((answered + 1, answered), (Screens.Field<int>(form, "currentQ"), Screens.Field<int>(form, "correctAnswers")));
                 Assert.Equal(0, SpacedRepetition.getInstance.Questions.Single(s => s.qno == wrong.qno && s.type == QuestionType.TYPE_NOTE).n);
                 Assert.Equal(before, Screens.TodaysAnswers(QuestionType.TYPE_NOTE));
@@ -187,12 +187,12 @@ namespace Real_Ear_Training_PC.Tests
         public void HiddenStaveShowsTheAnswerOnRequestAndWaitsForNextAfterAWrongAnswer()
         {
             Form[] formsBefore = Screens.OpenForms();
-            Action restore = NotesStatisticsJobs.SaveNotes();
+            Action restore = NotesSteps.SaveNotes();
             System.Windows.Forms.Timer popups = Screens.ClosePopups();
             try
             {
-                NotesStatisticsJobs.SetNotes(true, false, true, false, false, true, 60);
-                FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
+                NotesSteps.SetNotes(true, false, true, false, false, true, 60);
+                FormNotes form = NotesSteps.OpenNotes(ValueMode.PRACTICE);
                 FM_Score.FM_Score score = Screens.Field<FM_Score.FM_Score>(form, "Score");
                 List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
                 Assert.True(score.AudioOnly);
@@ -203,21 +203,21 @@ namespace Real_Ear_Training_PC.Tests
                 Assert.Equal(0, Screens.Field<int>(form, "currentQ"));
 
                 string answer = notes[0].answerText.ToLower();
-                NotesStatisticsJobs.NoteButton(form, answer == "si" ? "la" : "si").PerformClick();
+                NotesSteps.NoteButton(form, answer == "si" ? "la" : "si").PerformClick();
                 Assert.Equal(0, Screens.Field<int>(form, "currentQ"));
                 Assert.True(Screens.Field<Button>(form, "NextButton").Visible);
                 Assert.False(Screens.Field<Button>(form, "SkipShowButton").Visible);
-                Assert.False(NotesStatisticsJobs.NoteButton(form, answer).Enabled);
-                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesStatisticsJobs.NoteButton(form, answer).BackColor.ToArgb());
+                Assert.False(NotesSteps.NoteButton(form, answer).Enabled);
+                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesSteps.NoteButton(form, answer).BackColor.ToArgb());
                 // The right answer's flash, started with the wrong answer, ends without taking the green away.
                 Screens.Pump(() => false, 1200);
-                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesStatisticsJobs.NoteButton(form, answer).BackColor.ToArgb());
+                Assert.Equal(System.Drawing.Color.FromArgb(49, 128, 35).ToArgb(), NotesSteps.NoteButton(form, answer).BackColor.ToArgb());
 
                 Screens.Field<Button>(form, "NextButton").PerformClick();
                 Assert.Equal((1, 0), (Screens.Field<int>(form, "currentQ"), Screens.Field<int>(form, "correctAnswers")));
                 Assert.True(score.AudioOnly);
                 Assert.False(Screens.Field<Button>(form, "NextButton").Visible);
-                Assert.True(NotesStatisticsJobs.NoteButton(form, answer).Enabled);
+                Assert.True(NotesSteps.NoteButton(form, answer).Enabled);
                 Assert.Equal(GlobalVars.getTranslatedText("question") + " " + notes[1].qno, score.QID);
             }
             finally
@@ -232,16 +232,16 @@ namespace Real_Ear_Training_PC.Tests
         public void TimeUpEndsTheTestCountingOnlyTheAnsweredQuestions()
         {
             Form[] formsBefore = Screens.OpenForms();
-            Action restore = NotesStatisticsJobs.SaveNotes();
+            Action restore = NotesSteps.SaveNotes();
             System.Windows.Forms.Timer popups = Screens.ClosePopups();
             try
             {
-                NotesStatisticsJobs.SetNotes(false, true, true, true, true, false, 30);
-                FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.TEST);
+                NotesSteps.SetNotes(false, true, true, true, true, false, 30);
+                FormNotes form = NotesSteps.OpenNotes(ValueMode.TEST);
                 Screens.Field<Class_Timer>(form, "timer").Stop();
                 Assert.Equal(GlobalVars.getTranslatedText("skip_question"), Screens.Field<Button>(form, "SkipShowButton").Text);
                 List<CQuestion> notes = Screens.Field<List<CQuestion>>(form, "Notes");
-                NotesStatisticsJobs.NoteButton(form, notes[0].answerText).PerformClick();
+                NotesSteps.NoteButton(form, notes[0].answerText).PerformClick();
                 Screens.Field<Button>(form, "SkipShowButton").PerformClick();
                 Assert.Equal(2, Screens.Field<int>(form, "currentQ"));
 
@@ -267,9 +267,9 @@ namespace Real_Ear_Training_PC.Tests
     }
 
     /// <summary>
-    /// Job 9: the statistics screen, opened from each menu's Stat button.
+    /// The statistics screen, opened from each menu's Stat button.
     /// </summary>
-    public class NotesStatisticsJobsStatisticsTests
+    public class StatisticsTests
     {
         private static void Insert(QuestionType type, int daysAgo, int right, int wrong)
         {
@@ -380,20 +380,20 @@ namespace Real_Ear_Training_PC.Tests
     }
 
     /// <summary>
-    /// Jobs 10 and 12 on the notes screen: the report of the question on screen, the note
+    /// On the notes screen: the report of the question on screen, the note
     /// duration slider and the reference A.
     /// </summary>
-    public class NotesStatisticsJobsScreenTests
+    public class NotesScreenTests
     {
         [Fact]
         public void ReportSendsTheComplaintWithTheQuestionOnScreen()
         {
             Form[] formsBefore = Screens.OpenForms();
-            Action restore = NotesStatisticsJobs.SaveNotes();
+            Action restore = NotesSteps.SaveNotes();
             try
             {
-                NotesStatisticsJobs.SetNotes(false, true, false, true, false, false, 60);
-                FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
+                NotesSteps.SetNotes(false, true, false, true, false, false, 60);
+                FormNotes form = NotesSteps.OpenNotes(ValueMode.PRACTICE);
                 CQuestion q = Screens.Field<List<CQuestion>>(form, "Notes")[0];
                 Screens.Through<DialogReport>(() => Screens.Field<Button>(form, "ReportButton").PerformClick(), d =>
                 {
@@ -417,14 +417,14 @@ namespace Real_Ear_Training_PC.Tests
         public void TempoSliderSetsTheNoteDurationThePlayerTempoAndTheLabelAndTheAPlays()
         {
             Form[] formsBefore = Screens.OpenForms();
-            Action restore = NotesStatisticsJobs.SaveNotes();
+            Action restore = NotesSteps.SaveNotes();
             int duration = GlobalVars.DURATION_NOTES;
             try
             {
-                NotesStatisticsJobs.SetNotes(true, false, true, false, false, false, 60);
+                NotesSteps.SetNotes(true, false, true, false, false, false, 60);
                 // 1000 ms is the slider's designer value, 5, which raises no ValueChanged.
                 GlobalVars.DURATION_NOTES = 1000;
-                FormNotes form = NotesStatisticsJobs.OpenNotes(ValueMode.PRACTICE);
+                FormNotes form = NotesSteps.OpenNotes(ValueMode.PRACTICE);
                 Cmp_FM_ColorSlider seek = Screens.Field<Cmp_FM_ColorSlider>(form, "TempoSeek");
                 Assert.Equal(5, seek.Value);
                 Assert.Equal(GlobalVars.getTranslatedText("tempo_adjust_text") + " 1s", Screens.Field<Label>(form, "TempoLabel").Text);

@@ -10,7 +10,7 @@ namespace Real_Ear_Training_PC.Tests
     /// timers inside their modal loops. Each test disposes the forms it opened and puts back the
     /// settings it changed.
     /// </summary>
-    public class ScalesKeysKeyboardJobsTests
+    public class ScalesKeysKeyboardTests
     {
         /// <summary>
         /// All scales of all levels, the stave shown, an untimed test.

@@ -8,7 +8,7 @@ namespace Real_Ear_Training_PC.Tests
     /// through the button's OnClick, which runs the handler the designer wired to it. Each test
     /// puts back the global state it changes.
     /// </summary>
-    public class DialogsBTests
+    public class ScalesLanguageThemeNotationReportDialogsTests
     {
         [Fact]
         public void LanguageSwitchesTheTranslationsAndTheDialogsOwnTexts()

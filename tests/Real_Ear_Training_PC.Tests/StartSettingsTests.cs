@@ -11,10 +11,10 @@ using Xunit;
 namespace Real_Ear_Training_PC.Tests
 {
     /// <summary>
-    /// Steps of the start and settings jobs: the language put back, and the resource update run
+    /// Steps of the start and settings tests: the language put back, and the resource update run
     /// again.
     /// </summary>
-    internal static class StartSettingsJobs
+    internal static class StartSettingsSteps
     {
         /// <summary>
         /// Puts the language back as it was: -1000 (none chosen) leaves English in use.
@@ -43,7 +43,7 @@ namespace Real_Ear_Training_PC.Tests
     /// resource update) run afresh in a new application domain of this process, which reads the
     /// same settings file and AppData folder.
     /// </summary>
-    internal static class StartSettingsJobsNextStart
+    internal static class NextStart
     {
         public static Dictionary<string, string> Run()
         {
@@ -94,10 +94,10 @@ namespace Real_Ear_Training_PC.Tests
     }
 
     /// <summary>
-    /// Job 1: the first start asks for the language between the splash screen and the main menu;
+    /// The first start asks for the language between the splash screen and the main menu;
     /// later starts go straight to the menu with what was chosen.
     /// </summary>
-    public class StartSettingsJobsStartTests
+    public class StartTests
     {
         [Fact]
         public void FirstStartAsksForTheLanguageThenOpensTheMenuInIt()
@@ -130,7 +130,7 @@ namespace Real_Ear_Training_PC.Tests
             finally
             {
                 Screens.Dispose(menu);
-                StartSettingsJobs.RestoreLanguage(language);
+                StartSettingsSteps.RestoreLanguage(language);
             }
         }
 
@@ -158,7 +158,7 @@ namespace Real_Ear_Training_PC.Tests
             finally
             {
                 Screens.Dispose(menu);
-                StartSettingsJobs.RestoreLanguage(language);
+                StartSettingsSteps.RestoreLanguage(language);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Real_Ear_Training_PC.Tests
                 GlobalVars.setTheme(1);
                 GlobalVars.JINGLE_ENABLED = false;
                 GlobalVars.SaveVariables();
-                Dictionary<string, string> next = StartSettingsJobsNextStart.Run();
+                Dictionary<string, string> next = NextStart.Run();
                 Assert.Equal(("1", "1", "False"), (next["LANGUAGE"], next["THEME"], next["JINGLE_ENABLED"]));
                 Assert.DoesNotContain("FM_ScorePlayer: play", next["output"]);
 
@@ -182,7 +182,7 @@ namespace Real_Ear_Training_PC.Tests
                 GlobalVars.setTheme(0);
                 GlobalVars.JINGLE_ENABLED = true;
                 GlobalVars.SaveVariables();
-                next = StartSettingsJobsNextStart.Run();
+                next = NextStart.Run();
                 Assert.Equal(("2", "0", "True"), (next["LANGUAGE"], next["THEME"], next["JINGLE_ENABLED"]));
                 Assert.Contains("FM_ScorePlayer: play", next["output"]);
             }
@@ -190,16 +190,16 @@ namespace Real_Ear_Training_PC.Tests
             {
                 GlobalVars.JINGLE_ENABLED = jingle;
                 GlobalVars.setTheme(theme);
-                StartSettingsJobs.RestoreLanguage(language);
+                StartSettingsSteps.RestoreLanguage(language);
             }
         }
     }
 
     /// <summary>
-    /// Job 2: About and each menu's Help show the server's help for that section in the chosen
+    /// About and each menu's Help show the server's help for that section in the chosen
     /// language, stored in the database by the start's help update.
     /// </summary>
-    public class StartSettingsJobsHelpTests
+    public class HelpTests
     {
         private static readonly (Func<Form> open, string button, string section)[] ScreensWithHelp =
         {
@@ -281,16 +281,16 @@ namespace Real_Ear_Training_PC.Tests
             }
             finally
             {
-                StartSettingsJobs.RestoreLanguage(language);
+                StartSettingsSteps.RestoreLanguage(language);
             }
         }
     }
 
     /// <summary>
-    /// Job 3: the settings screen. The three buttons that open web pages are not pressed: Mono
+    /// The settings screen. The three buttons that open web pages are not pressed: Mono
     /// cannot hand an address to the system.
     /// </summary>
-    public class StartSettingsJobsSettingsTests
+    public class SettingsTests
     {
         private static string T(string key)
         {
@@ -376,7 +376,7 @@ namespace Real_Ear_Training_PC.Tests
                 GlobalVars.KEY_NOTATION_USE1 = notation;
                 GlobalVars.JINGLE_ENABLED = jingle;
                 GlobalVars.setTheme(theme);
-                StartSettingsJobs.RestoreLanguage(language);
+                StartSettingsSteps.RestoreLanguage(language);
             }
         }
 
@@ -437,7 +437,7 @@ namespace Real_Ear_Training_PC.Tests
                 {
                     Backend.SetVersion("latest_build_version_ear_training_pc", server);
                     // The settings answer signals the countdown after its update check.
-                    string output = Screens.Output(StartSettingsJobs.DownloadResources, text => GlobalVars.downloadingResources_theory.IsSet);
+                    string output = Screens.Output(StartSettingsSteps.DownloadResources, text => GlobalVars.downloadingResources_theory.IsSet);
                     Assert.Equal(server, GlobalVars.CurrentVersion);
                     Assert.Equal(shown, output.Contains("Toast: " + T("MSG_UPDATE_AVAILABLE")));
                     FormSettings settings = new FormSettings();
@@ -461,11 +461,11 @@ namespace Real_Ear_Training_PC.Tests
     }
 
     /// <summary>
-    /// Job 13: a resource the server holds in a newer version is downloaded at the start and
+    /// A resource the server holds in a newer version is downloaded at the start and
     /// saved. The questions were loaded before the download, so its questions are those of the
     /// next start.
     /// </summary>
-    public class StartSettingsJobsResourceTests
+    public class ResourceTests
     {
         [Fact]
         public void ANewerResourceIsSavedAndItsQuestionsAreThoseOfTheNextStart()
@@ -480,13 +480,13 @@ namespace Real_Ear_Training_PC.Tests
             Backend.SetVersion("tonalitati", newer);
             try
             {
-                StartSettingsJobs.DownloadResources();
+                StartSettingsSteps.DownloadResources();
                 Assert.True(Screens.Pump(() => Settings.Default.RESOURCE_VERSION_keySignatures == newer && File.Exists(saved)));
                 Assert.Equal("FA# minor", GlobalVars.OpenJson("tonalitati.json")["questions"][1]["answer"].ToString());
                 // This run keeps the questions it loaded at its start.
                 Assert.Equal(loaded, Class_KeySignatures.Questions.Select(q => q.answerText));
 
-                Dictionary<string, string> next = StartSettingsJobsNextStart.Run();
+                Dictionary<string, string> next = NextStart.Run();
                 Assert.Equal(newer, next["RESOURCE_VERSION_keySignatures"]);
                 Assert.Equal("SI minor|FA# minor", next["keySignatures"]);
             }
