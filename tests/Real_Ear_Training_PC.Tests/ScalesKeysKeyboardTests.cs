@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,6 +18,9 @@ namespace Real_Ear_Training_PC.Tests
         /// </summary>
         private static void AllScales(int type)
         {
+            // The program's start reads every setting before the first save: Mono's settings
+            // provider gives an empty value for a setting first read after a save.
+            RuntimeHelpers.RunClassConstructor(typeof(GlobalVars).TypeHandle);
             foreach (FieldInfo f in typeof(Class_Scales).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(bool)))
                 f.SetValue(null, true);
             Class_Scales.MODES_AUDIO_ONLY = false;
