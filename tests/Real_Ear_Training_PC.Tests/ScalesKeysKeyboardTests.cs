@@ -1,5 +1,4 @@
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,7 +19,7 @@ namespace Real_Ear_Training_PC.Tests
         {
             // The program's start reads every setting before the first save: Mono's settings
             // provider gives an empty value for a setting first read after a save.
-            RuntimeHelpers.RunClassConstructor(typeof(GlobalVars).TypeHandle);
+            _ = GlobalVars.sql;
             foreach (FieldInfo f in typeof(Class_Scales).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(bool)))
                 f.SetValue(null, true);
             Class_Scales.MODES_AUDIO_ONLY = false;
